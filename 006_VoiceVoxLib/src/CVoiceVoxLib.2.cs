@@ -7,121 +7,11 @@ using Newtonsoft.Json;
 
 namespace VoiceVoxLib
 {
-    public class CVoiceVoxLib
+    public partial class CVoiceVoxLib
     {
-        //**************
-        //* member Class
-        //**************
-
-        public class CParameter
-        {
-            public string key { set; get; }
-            public string value { set; get; }
-        }
-
-        public class SHTTPValidationError {
-            public SValidationError[] detail { set; get; }
-        }
-
-        public class SValidationError
-        {
-            public string[] loc { set; get; }
-            public string msg { set; get; }
-            public string type { set; get; }
-        }
-
-        public class SVersion
-        {
-            /// <summary>
-            /// Mode values for getVersion: 0 selects the engine version, 1 the core versions.
-            /// </summary>
-            public static int appVersion=0;
-            public static int coreVersion=1;
-            public string versions { set; get; }
-        }
-
-        public class SSpeaker
-        {
-            public string name { set; get; }
-            public string speaker_uuid { set; get; }
-            public SSpeakersStyles[] styles { set; get; }
-            public string version { set; get; }
-        }
-        public class SSpeakersStyles
-        {
-            public string name;
-            public int id;
-        }
-
-        public class SAudioQuery
-        {
-          public SAccentPhrase[] accent_phrases { set; get; }
-          /// <summary>
-          /// Kept as strings so numeric values pass through deserialization and back to synthesis
-          /// without conversion.
-          /// </summary>
-          public string speedScale { set; get; }
-          public string pitchScale { set; get; }
-          public string intonationScale { set; get; }
-          public string volumeScale { set; get; }
-          public string prePhonemeLength { set; get; }
-          public string postPhonemeLength { set; get; }
-          public int    outputSamplingRate { set; get; }
-          public bool   outputStereo { set; get; }
-          public string kana { set; get; }
-        }
-
-        public class SAccentPhrase
-        {
-          public SMora[] moras { set; get; }
-          public int accent { set; get; }
-          public SMora pause_mora { set; get; }
-          public bool is_interrogative { set; get; }
-        }
-
-        public class SMora
-        {
-          public string text { set; get; }
-          public string consonant { set; get; }
-          public string consonant_length { set; get; }
-          public string vowel  { set; get; }
-          public string vowel_length  { set; get; }
-          public string pitch { set; get; }
-        }
-
-        //**********
-        //* メンバー
-        //**********
-        private readonly HttpClient httpClient;
-        /// <summary>
-        /// All requests go to this fixed local endpoint; command names are appended directly, so
-        /// they must not start with a slash.
-        /// </summary>
-        private static string baseUrl = "http://localhost:50021/";
-
-        private      Stream          m_Stream;
-        /// <summary>
-        /// Holds the latest binary response; it is replaced by each synthesis call and not disposed
-        /// here.
-        /// </summary>
-        public Stream BinaryFile { get { return m_Stream; } }
-
-        private      string          m_responseJson;
-        /// <summary>
-        /// Raw JSON of the last speakers or audio-query request, null if that request failed.
-        /// </summary>
-        public       string ResponseJson { get { return m_responseJson; } }
-
-
         //*************
         //* Private method
         //*************
-        private HttpRequestMessage CreateRequest(HttpMethod method, string requestUrl, string strJson)
-        {
-            var request = new HttpRequestMessage(method, requestUrl);
-
-            return request;
-        }
 
         private string responsData(HttpMethod method, string command, CParameter[] parameters, string strJson)
         {
@@ -140,11 +30,11 @@ namespace VoiceVoxLib
                     {
                         if (strParam == "")
                         {
-                            strParam = "?" + p.key + "=" + p.value;
+                            strParam = "?" + p.Key + "=" + p.Value;
                         }
                         else
                         {
-                            strParam = strParam + "&" + p.key + "=" + p.value;
+                            strParam = strParam + "&" + p.Key + "=" + p.Value;
                         }
                     }
                 }
@@ -227,13 +117,6 @@ namespace VoiceVoxLib
           return postData(command);
         }
 
-        //*************
-        //* constructor
-        //*************
-        public CVoiceVoxLib()
-        {
-            httpClient = new HttpClient();
-        }
 
 
         //*********
@@ -245,8 +128,8 @@ namespace VoiceVoxLib
 
             string url="";
 
-            // Any mode other than SVersion.appVersion (0) asks for the core versions.
-            if (iMode == SVersion.appVersion)
+            // Any mode other than SVersion.AppVersion (0) asks for the core versions.
+            if (iMode == SVersion.AppVersion)
             {
               url = "version";
             }
@@ -270,11 +153,11 @@ namespace VoiceVoxLib
               result = result.Replace("\n", "");
               result = result.Replace("\r", "");
 
-              jsonResult.versions = result;
+              jsonResult.Versions = result;
             }
 
             // Returns null when the request failed.
-            return jsonResult.versions;
+            return jsonResult.Versions;
         }
 
         // speakers(スピーカー情報の取得)
@@ -307,12 +190,12 @@ namespace VoiceVoxLib
 
           CParameter[] p = new CParameter[2];
           p[0] = new CParameter();
-          p[0].key = "text";
+          p[0].Key = "text";
           // Encoded here because responsData concatenates parameter values into the URL unchanged.
-          p[0].value =WebUtility.UrlEncode(text);
+          p[0].Value =WebUtility.UrlEncode(text);
           p[1] = new CParameter();
-          p[1].key = "speaker";
-          p[1].value =speaker.ToString();
+          p[1].Key = "speaker";
+          p[1].Value =speaker.ToString();
 
 
           // Sent with an empty body, so the reply is read as JSON text.
@@ -330,8 +213,8 @@ namespace VoiceVoxLib
 
           CParameter[] p = new CParameter[1];
           p[0] = new CParameter();
-          p[0].key = "speaker";
-          p[0].value = speaker.ToString();
+          p[0].Key = "speaker";
+          p[0].Value = speaker.ToString();
 
           string json = JsonConvert.SerializeObject(query);
           // Returns "200" on success with the WAV audio available through BinaryFile, or null on

@@ -15,7 +15,7 @@ using System.Text;
 
 namespace VoiceVoxLib
 {
-    public class CVoiceVoxLib
+    public partial class CVoiceVoxLib
     {
         /// <summary>
         /// Created once in the constructor and reused for every request this instance sends.
