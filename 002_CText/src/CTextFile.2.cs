@@ -6,21 +6,7 @@ using CPlugIn2;
 
 namespace CText
 {
-    public class CTextFile : IStoryEditorPlugin2 {
-public CTextFile() {
-}
-
-public string Version {
-get {
-return "1.2.20.1125";
-}
-}
-
-public string Copyright {
-get {
-return "2020- © norvitor";
-}
-}
+    public partial class CTextFile {
 
 public bool isNodeOpen {
 get {
@@ -38,11 +24,11 @@ return true;
 }
 
 public DialogResult config(string strDllFileName) {
-return new PluginLibrary.CPluginLibrary().showAbout(strDllFileName, "", "text.png");
+return new PluginLibrary.CPluginLibrary().ShowAbout(strDllFileName, "", "text.png");
 }
 
 public ToolStripMenuItem configMenu(string strDllFileName) {
-return new PluginLibrary.CPluginLibrary().getMenu("テキスト出力", "テキスト形式出力設定", strDllFileName, "text.png");
+return new PluginLibrary.CPluginLibrary().GetMenu("テキスト出力", "テキスト形式出力設定", strDllFileName, "text.png");
 }
 
 public bool init(string strDllFileName) {
@@ -50,7 +36,7 @@ return true;
 }
 
 public ToolStripMenuItem menu(string strDllFileName) {
-return new PluginLibrary.CPluginLibrary().getMenu("テキスト出力", "テキスト形式出力", strDllFileName, "text.png");
+return new PluginLibrary.CPluginLibrary().GetMenu("テキスト出力", "テキスト形式出力", strDllFileName, "text.png");
 }
 
 /// <summary>
@@ -66,7 +52,7 @@ mFrm = new frmMain(mPluginData);
 mCancel = mFrm.ShowDialog();
 // This is read only after ShowDialog returns, so it reflects whatever the dialog changed.
 mData = mFrm.getPluginData();
-mData.result = mCancel;
+mData.Result = mCancel;
 return mData;
 } //-- CTextFile.Run -_--
 }

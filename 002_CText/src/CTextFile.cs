@@ -10,7 +10,7 @@ using PluginLibrary;
 
 namespace CText
 {
-    public class CTextFile : IStoryEditorPlugin2
+    public partial class CTextFile : IStoryEditorPlugin2
     {
         public string Version => "1.2.20.1125";
 
@@ -42,9 +42,9 @@ namespace CText
 
         public CStoryEditorPlugin2 Run(CStoryEditorPlugin2 mPluginData)
         {
-            FrmMain mFrm = new FrmMain(mPluginData);
+            frmMain mFrm = new frmMain(mPluginData);
             DialogResult strResult = mFrm.ShowDialog();
-            CStoryEditorPlugin2 mResult = mFrm.GetPluginData();
+            CStoryEditorPlugin2 mResult = mFrm.getPluginData();
             // The result is set only after ShowDialog returns, so the editor receives both the
             // edited data and how the dialog was closed.
             mResult.Result = strResult;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using StoryEditorCore;
 using CPlugIn2;
-using CodePack;
+using CorePack;
 using PluginLibrary;
 
 namespace CText
@@ -326,7 +326,7 @@ namespace CText
 
 			// CreateDirectory does nothing if the folder exists. It ensures IniFile can write
 			// there.
-			string strIni = CCodePack.localApplicationDataPath + "\\vendor.example\\StoryEditor\\plugin\\CTextFile.ini";
+			string strIni = CCorePack.LocalApplicationDataPath + "\\vendor.example\\StoryEditor\\plugin\\CTextFile.ini";
 			Directory.CreateDirectory( Path.GetDirectoryName( strIni ) );
 			this.ini = new IniFile(strIni);
 
@@ -369,7 +369,7 @@ namespace CText
 
 		private void btnAbout_Click(object sender, System.EventArgs e)
 		{
-			new CPluginLibrary().showAbout(pData.strDllFileName,"エクスポート-テキスト(HTML)形式","text.png");
+			new CPluginLibrary().ShowAbout(pData.StrDllFileName,"エクスポート-テキスト(HTML)形式","text.png");
 		}
 
 		private void btnClose_Click(object sender, System.EventArgs e)
@@ -382,7 +382,7 @@ namespace CText
 		{
 			var sDlgRead = new SaveFileDialog();
 
-			sDlgRead.FileName = pData.strNodeTitle+".txt";
+			sDlgRead.FileName = pData.StrNodeTitle+".txt";
 			if(this.txtFileName.Text != "")
 			{
 				// The text box may hold a folder or a full file path.
@@ -398,7 +398,7 @@ namespace CText
 			else
 			{
 				// With no file chosen yet, the dialog opens in the story XML file's folder.
-				sDlgRead.InitialDirectory = Path.GetDirectoryName(this.pData.strXmlFileName);
+				sDlgRead.InitialDirectory = Path.GetDirectoryName(this.pData.StrXmlFileName);
 			}
 			sDlgRead.Filter = "TXTファイル(*.txt)|*.txt|HTMLファイル(*.html;*.htm)|*.html;*.htm|すべてのファイル(*.*)|*.*";
 			sDlgRead.FilterIndex = 1;
@@ -430,21 +430,21 @@ namespace CText
 				}
 			}
 
-			CStoryBoard sSB = (CStoryBoard)this.pData.treeNode.Tag;
+			CStoryBoard sSB = (CStoryBoard)this.pData.TreeNode.Tag;
 
 			string sMes = "";
 			if(this.cbFile.Checked)
 			{
-				sMes = "【" + sSB.title + "】を、テキストファイルにエクスポートします。" + Environment.NewLine;
+				sMes = "【" + sSB.Title + "】を、テキストファイルにエクスポートします。" + Environment.NewLine;
 			}
 			else
 			{
-				sMes = "【" + sSB.title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
+				sMes = "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
 			}
 
 			if(!this.cbClipBoard.Checked)
 			{
-				sMes = "【" + sSB.title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
+				sMes = "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
 			}
 			else
 			{
@@ -456,7 +456,7 @@ namespace CText
 						,MessageBoxIcon.Warning
 						,MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 					{
-						sMes = "【" + sSB.title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
+						sMes = "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
 						this.cbClipBoard.Checked = true;
 					}
 					else
@@ -512,9 +512,9 @@ namespace CText
 				catch
 				{
 				}
-				TreeNode sNode = this.pData.treeNode;
+				TreeNode sNode = this.pData.TreeNode;
 
-				string sXmlFileName = pData.strXmlFileName;
+				string sXmlFileName = pData.StrXmlFileName;
 				// Output order is global header, then nodes, then global footer.
 				string sBody = this.txtHeader.Text;
 				sBody = this.saveNodeData(sNode,sXmlFileName,sBody);
@@ -598,7 +598,7 @@ namespace CText
 			sReturn = this.txtTitleHeader.Text + sNL;
 			if(this.cbTitle.Checked)
 			{
-				sReturn += sSB.title + sNL;
+				sReturn += sSB.Title + sNL;
 			}
 			sReturn += this.txtTitleFooter.Text + sNL;
 
@@ -606,7 +606,7 @@ namespace CText
 			// file is absent, only the title part is output for this node.
 			if(File.Exists(strXmlFileName))
 			{
-				string sBodyFileName = Path.GetDirectoryName(strXmlFileName) + "\\" + sSB.body;
+				string sBodyFileName = Path.GetDirectoryName(strXmlFileName) + "\\" + sSB.Body;
 				if(File.Exists(sBodyFileName))
 				{
 					StreamReader sr = new StreamReader(sBodyFileName, System.Text.Encoding.GetEncoding("shift_jis"));
@@ -663,7 +663,7 @@ namespace CText
 			CStoryBoard sSB = (CStoryBoard)pNode.Tag;
 			// "Story" and "StoryOpen" nodes are always exported. Other types are exported only
 			// when cbNodeStory is unchecked.
-			if(sSB.storyType == "Story" || sSB.storyType == "StoryOpen")
+			if(sSB.StoryType == "Story" || sSB.StoryType == "StoryOpen")
 			{
 				sBody += this.getStoryData(pNode,strXmlFileName);
 			}
@@ -696,7 +696,7 @@ namespace CText
 			foreach(TreeNode sChildNode in pCollection)
 			{
 				CStoryBoard sSB = (CStoryBoard)sChildNode.Tag;
-				if(sSB.storyType == "Story" || sSB.storyType == "StoryOpen")
+				if(sSB.StoryType == "Story" || sSB.StoryType == "StoryOpen")
 				{
                     sBody += this.getStoryData(sChildNode, strXmlFileName);
 				}
