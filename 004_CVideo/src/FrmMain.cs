@@ -86,8 +86,8 @@ namespace CVideo
         {
             if (clientChannel == null)
             {
-                clientChannel = new IpcClientChannel();
-                ChannelServices.RegisterChannel(clientChannel, true);
+                clientChannel = new IpcClientChannel(new System.Collections.Hashtable { ["name"] = CStoryVideoObject.ServerName + ".client" }, null);
+                ChannelServices.RegisterChannel(clientChannel, false);
             }
             var remote = (CStoryVideoObject)Activator.GetObject(typeof(CStoryVideoObject), CStoryVideoObject.IPCAddress);
             try

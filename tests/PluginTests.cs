@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CorePack;
+using CPlugIn2;
+using PluginLibrary;
+using Xunit;
+
+namespace Tests
+{
+    public class PluginTests
+    {
+        [Fact]
+        public void IniFileWritesAndReadsBackThroughTheNativeStandIn()
+        {
+            string file = Path.Combine(Helper.TempDir(), "a.ini");
+            var ini = new IniFile(file);
+            ini["config", "Space"] = "1";
+            ini["other", "Space"] = "2";
+            ini["config", "Space"] = "0";
+            Assert.Equal("0", new IniFile(file)["config", "Space"]);
+            Assert.Equal("2", ini["other", "Space"]);
+            Assert.Equal("def", ini.GetValue("config", "none", "def"));
+            ini["config", "Space"] = null;
+            Assert.Equal("", ini["config", "Space"]);
+        }
+
+        [Fact]
+        public void MenuItemCarriesThePluginDll()
+        {
+            string dll = typeof(CText.CTextFile).Assembly.Location;
+            ToolStripMenuItem item = new CText.CTextFile().Menu(dll);
+            Assert.Equal(dll, item.Tag);
+            Assert.NotNull(item.Image);
+        }
+
+        [Fact]
+        public void CTextExportsTheStoryToAFile()
+        {
+            string dir = Helper.TempDir();
+            var node = Helper.Story(dir, out string xml, "「おはよう」", "朝が来た。");
+            var data = new CStoryEditorPlugin2 { TreeNode = node, StrXmlFileName = xml, StrNodeTitle = "物語" };
+            using (var frm = new CText.frmMain(data))
+            {
+                Helper.Call(frm, "frmMain_Load", frm, EventArgs.Empty);
+                string output = Path.Combine(dir, "out.txt");
+                Helper.Get<TextBox>(frm, "txtFileName").Text = output;
+                Helper.Get<CheckBox>(frm, "cbFile").Checked = true;
+                Helper.Get<CheckBox>(frm, "cbClipBoard").Checked = false;
+                Helper.Get<CheckBox>(frm, "cbMes").Checked = true;
+                Helper.Get<CheckBox>(frm, "cbFullNode").Checked = true;
+                Helper.Call(frm, "btnRun_Click", frm, EventArgs.Empty);
+                string text = File.ReadAllText(output, System.Text.Encoding.GetEncoding("shift_jis"));
+                Assert.Contains("「おはよう」", text);
+                Assert.Contains("第一章", text);
+            }
+        }
+
+        [Fact]
+        public void CPdfWritesThePdfInTheJapaneseFont()
+        {
+            string dir = Helper.TempDir();
+            var node = Helper.Story(dir, out string xml, "「おはよう」");
+            var data = new CStoryEditorPlugin2 { TreeNode = node, StrXmlFileName = xml, StrNodeTitle = "物語" };
+            using (var frm = new CPdf.FrmMain(data))
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                string output = Path.Combine(dir, "out.pdf");
+                Helper.Get<TextBox>(frm, "txtFileName").Text = output;
+                Assert.True((bool)Helper.Call(frm, "MkPdf", Helper.Call(frm, "GetNodeData", node, xml)));
+                Assert.StartsWith("%PDF", File.ReadAllText(output).Substring(0, 4));
+                Assert.Contains("IPAGothic", File.ReadAllText(output));
+            }
+        }
+
+        [Fact]
+        public void CVideoSendsEachLineToStoryVideo()
+        {
+            var received = new List<string>();
+            var remote = new StoryVideoObject.CStoryVideoObject();
+            remote.OnTrance += e => received.Add(e.Message);
+            var channel = new IpcServerChannel(StoryVideoObject.CStoryVideoObject.ServerName);
+            ChannelServices.RegisterChannel(channel, false);
+            ObjRef objRef = RemotingServices.Marshal(remote, StoryVideoObject.CStoryVideoObject.ObjectName, typeof(StoryVideoObject.CStoryVideoObject));
+            try
+            {
+                string dir = Helper.TempDir();
+                var node = Helper.Story(dir, out string xml, "「おはよう」", "朝が来た。");
+                using (var frm = new CVideo.FrmMain(new CStoryEditorPlugin2 { TreeNode = node, StrXmlFileName = xml, StrNodeTitle = "物語" }))
+                {
+                    Assert.Equal("送信しました。", frm.SendAll());
+                }
+                Assert.Contains("「おはよう」", received);
+                Assert.Contains("朝が来た。", received);
+            }
+            finally
+            {
+                RemotingServices.Unmarshal(objRef);
+                ChannelServices.UnregisterChannel(channel);
+            }
+        }
+    }
+}
