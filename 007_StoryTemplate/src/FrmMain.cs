@@ -594,7 +594,7 @@ namespace StoryTemplate
         }
         private void AboutAction()
         {
-            FrmAbout frmAbout = new FrmAbout();
+            AboutDialog frmAbout = new AboutDialog();
             frmAbout.ShowDialog();
         }
         /// <summary>

@@ -1,0 +1,45 @@
+/*
+ * The program's user settings, kept by ApplicationSettingsBase in the user's configuration file.
+ */
+using System.Configuration;
+using System.Drawing;
+
+namespace StoryTemplate.Properties
+{
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool isUpgrade
+        {
+            get { return (bool)this["isUpgrade"]; }
+            set { this["isUpgrade"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("100, 100")]
+        public Point frmMainPoint
+        {
+            get { return (Point)this["frmMainPoint"]; }
+            set { this["frmMainPoint"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("800, 600")]
+        public Size frmMainSize
+        {
+            get { return (Size)this["frmMainSize"]; }
+            set { this["frmMainSize"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("250")]
+        public int SplitterDistance
+        {
+            get { return (int)this["SplitterDistance"]; }
+            set { this["SplitterDistance"] = value; }
+        }
+    }
+}
