@@ -343,7 +343,7 @@ namespace StoryVideo
                 ["exclusiveAddressUse"] = true
             };
             serverChannel = new IpcServerChannel(channelProperties, null);
-            ChannelServices.RegisterChannel(serverChannel, true);
+            ChannelServices.RegisterChannel(serverChannel, false); // Mono's IPC channel (a Unix socket) cannot be secured
 
             this.m_remoteObject = new CStoryVideoObject();
             // The handler must be attached before Marshal exposes the object, otherwise early
