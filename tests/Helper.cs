@@ -22,6 +22,38 @@ namespace Tests
             return (T)target.GetType().GetField(name, All).GetValue(target);
         }
 
+        /// <summary>Answers the next message boxes, in turn, while the code under test waits on them.</summary>
+        public static void Answer(params DialogResult[] answers)
+        {
+            int next = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm" && next < answers.Length)
+                    {
+                        form.DialogResult = answers[next++];
+                        break;
+                    }
+                }
+                if (next >= answers.Length) timer.Dispose();
+            };
+            timer.Start();
+        }
+
+        /// <summary>The program's user settings (Properties.Settings.Default).</summary>
+        public static object Settings(Type anyTypeOfTheProgram)
+        {
+            Type type = anyTypeOfTheProgram.Assembly.GetType(anyTypeOfTheProgram.Namespace + ".Properties.Settings");
+            return type.GetProperty("Default").GetValue(null);
+        }
+
+        public static void Set(object settings, string name, object value)
+        {
+            settings.GetType().GetProperty(name).SetValue(settings, value);
+        }
+
         public static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "storytest-" + Guid.NewGuid().ToString("N"));

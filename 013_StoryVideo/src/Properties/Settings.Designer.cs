@@ -10,6 +10,16 @@ namespace StoryVideo.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>Mono writes a setting that was never read as empty, so each is read first.</summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                _ = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("False")]
         public bool isUpgrade

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using StoryEditorCore;
+using Xunit;
+
+namespace Tests
+{
+    public class StoryTemplateTests
+    {
+        [Fact]
+        public void TemplateIsLoadedEditedSavedAndReadBack()
+        {
+            string dir = Helper.TempDir();
+            string file = Path.Combine(dir, "hero.xml");
+            File.WriteAllText(file, "<root type=\"Character\" title=\"主人公\" body=\"\" isExpand=\"true\" iconNo=\"3\"><Board type=\"Setting\" title=\"性格\" body=\"\" iconNo=\"abc\" /></root>");
+            using (var frm = new StoryTemplate.FrmMain())
+            {
+                var tree = Helper.Get<TreeView>(frm, "treeView");
+                Helper.Call(frm, "LoadStoryFile", file, null);
+                Assert.Equal("主人公", tree.Nodes[0].Text);
+                var child = tree.Nodes[0].Nodes[0];
+                Assert.Equal(CCoreCode.GetStoryImageIndex(null, "Setting"), ((CStoryBoard)child.Tag).IconNo);
+                ((CStoryBoard)child.Tag).Title = child.Text = "口癖";
+                string saved = Path.Combine(dir, "saved.xml");
+                Helper.Call(frm, "SaveStoryFile", saved);
+                Helper.Call(frm, "LoadStoryFile", saved, null);
+                Assert.Equal("口癖", tree.Nodes[0].Nodes[0].Text);
+                Assert.Equal(3, ((CStoryBoard)tree.Nodes[0].Tag).IconNo);
+            }
+        }
+
+        [Fact]
+        public void BrokenOrMissingTemplateLeavesTheTreeEmpty()
+        {
+            string file = Path.Combine(Helper.TempDir(), "broken.xml");
+            File.WriteAllText(file, "<root type=");
+            using (var frm = new StoryTemplate.FrmMain())
+            {
+                Helper.Call(frm, "LoadStoryFile", file, null);
+                Helper.Call(frm, "LoadStoryFile", file + ".none", null);
+                Assert.Empty(Helper.Get<TreeView>(frm, "treeView").Nodes);
+            }
+        }
+    }
+}
