@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
@@ -101,6 +102,40 @@ namespace Tests
             {
                 RemotingServices.Unmarshal(objRef);
                 ChannelServices.UnregisterChannel(channel);
+            }
+        }
+    }
+}
+
+namespace Tests
+{
+    public class CStatusTests
+    {
+        [Fact]
+        public void StatusSheetIsSavedAndListedAgain()
+        {
+            string dir = Helper.TempDir();
+            string xml = Path.Combine(dir, "Story.xml");
+            File.WriteAllText(xml, "<root />");
+            File.WriteAllText(Path.Combine(dir, "Story.StatusSheet.Character"), "名前\r\n年齢\r\n", System.Text.Encoding.GetEncoding("shift_jis"));
+            var data = new CPlugIn.CStoryEditorPlugin { StrXmlFileName = xml, StrNodeFileName = "Node.txt", StrNodeTypeName = "Character", StrNodeTitle = "主人公" };
+            using (var frm = new CStatus.FrmMain(data))
+            {
+                frm.Show();
+                Helper.Call(frm, "BtnAdd_Click", frm, EventArgs.Empty);
+                Helper.Get<TextBox>(frm, "txtTitle").Text = "太郎の設定";
+                Helper.Get<ListView>(frm, "statusView").Items[0].SubItems[1].Text = "太郎";
+                Helper.Call(frm, "BtnSave_Click", frm, EventArgs.Empty);
+            }
+            using (var frm = new CStatus.FrmMain(data))
+            {
+                frm.Show();
+                var list = Helper.Get<ListView>(frm, "listView");
+                Assert.Equal("太郎の設定", list.Items[0].Text);
+                Helper.Call(frm, "InitStatus");
+                Helper.Call(frm, "LoadStatus", (string)list.Items[0].Tag);
+                Assert.Equal("太郎", Helper.Get<ListView>(frm, "statusView").Items[0].SubItems[1].Text);
+                frm.Close();
             }
         }
     }

@@ -148,7 +148,7 @@ namespace CStatus
 		{
 			listView.Items.Clear();
 
-			// Splits on CR LF, the line break SaveList writes through Environment.NewLine; the
+			// Splits on CR LF, the line break SaveList and SaveBody write; the
 			// empty piece after the last line is skipped below.
 			string[] strItem = LoadFile(listFile).Split(new string[] { "\r\n" }, StringSplitOptions.None);
 			foreach (var item in strItem)
@@ -498,7 +498,7 @@ namespace CStatus
 				// Writes name,value for each row in master-file order, the format LoadStatus reads
 				// back.
 				string strItem = i.SubItems[0].Text + "," + i.SubItems[1].Text;
-				dataStr = dataStr + strItem + Environment.NewLine;
+				dataStr = dataStr + strItem + "\r\n";
 			}
 			
 			SaveFile(saveFileName, dataStr);
@@ -516,7 +516,7 @@ namespace CStatus
 				string strFile = (string)i.Tag;
 				// One title,file-path line per sheet in list order, as InitList reads it.
 				string strItem = strTitle + "," + strFile;
-				dataStr = dataStr + strItem + Environment.NewLine;
+				dataStr = dataStr + strItem + "\r\n";
 			}
 
 			SaveFile(listFile, dataStr);

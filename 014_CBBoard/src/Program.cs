@@ -6,7 +6,7 @@ namespace CBBoard
 {
     internal static class Program
     {
-        /// <summary>CBBoard.exe story.xml node.txt: the board of one story node.</summary>
+        /// <summary>CBBoard.exe story.xml node.txt: the board of one story node (node file in the story's folder).</summary>
         [STAThread]
         private static void Main(string[] args)
         {
@@ -14,7 +14,7 @@ namespace CBBoard
             Application.Run(new FrmMain(new CPlugIn.CStoryEditorPlugin
             {
                 StrXmlFileName = Path.GetFullPath(args[0]),
-                StrNodeFileName = Path.GetFullPath(args[1]),
+                StrNodeFileName = args[1],
                 StrNodeTitle = Path.GetFileNameWithoutExtension(args[1])
             }));
         }

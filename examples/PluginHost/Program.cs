@@ -83,7 +83,7 @@ namespace PluginHost
             d.StrNodeTypeName = board.StoryType;
             d.StrNodeTypeNumber = CCoreCode.GetStoryImageIndex(null, board.StoryType);
             d.StrNodeTitle = board.Title;
-            d.StrNodeFileName = Path.Combine(Path.GetDirectoryName(xml), board.Body);
+            d.StrNodeFileName = board.Body;
             d.AllFileList = Directory.GetFiles(Path.GetDirectoryName(xml), "*.txt");
             return data;
         }

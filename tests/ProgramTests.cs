@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Collections.Generic;
+using System.Runtime.Remoting.Channels;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class StoryEditorUpdateTests
+    {
+        [Fact]
+        public void NewsIsAnnouncedUntilTheUpdateFormHasShownIt()
+        {
+            var settings = Helper.Settings(typeof(StoryEditorUpdate.FrmMain));
+            Helper.Set(settings, "LastInfomation", "0");
+            using (var frm = new StoryEditorUpdate.FrmMain())
+            {
+                Assert.True((bool)Helper.Call(frm, "GetInfomation"));
+                using (var update = new StoryEditorUpdate.FrmUpdate(0))
+                {
+                    Assert.Contains("年末年始のお知らせ", update.txtInfomation.Text);
+                }
+                Assert.False((bool)Helper.Call(frm, "GetInfomation"));
+                Assert.Equal("接続しています…", ((string[])Helper.Call(frm, "GetMesseage"))[0]);
+            }
+        }
+
+        [Fact]
+        public void VersionCheckComparesTheServerVersionWithTheEditorFile()
+        {
+            using (var frm = new StoryEditorUpdate.FrmMain())
+            {
+                // The server answers 1.2.0.0; mscorlib's file version (4.x) is newer.
+                Assert.False((bool)Helper.Call(frm, "VersionCheck", typeof(object).Assembly.Location));
+            }
+        }
+    }
+
+    public class StoryLauncherTests
+    {
+        [Fact]
+        public void FilesInTheFolderAreRegisteredKeptAndPutInTheJumpList()
+        {
+            string dir = Helper.TempDir();
+            File.WriteAllText(Path.Combine(dir, "novel.sep"), "");
+            Directory.CreateDirectory(Path.Combine(dir, "backup"));
+            File.WriteAllText(Path.Combine(dir, "backup", "old.sep"), "");
+            var settings = Helper.Settings(typeof(StoryLauncher.FrmMain));
+            Helper.Set(settings, "viewSetting", true);
+            Helper.Set(settings, "xmlFileName", Path.Combine(dir, "launcher.xml"));
+            Helper.Set(settings, "defaultFolder", dir);
+            Helper.Set(settings, "autoRegist", true);
+            using (var frm = new StoryLauncher.FrmMain())
+            {
+                // FrmMain_Load also opens each command-line argument, which here are the test runner's.
+                frm.GetType().GetField("_dd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(frm, new StoryLauncher.CLilac().DbSelect());
+                Assert.True((bool)Helper.Call(frm, "AddFileList"));
+                Assert.Equal(new[] { Path.Combine(dir, "novel.sep") }, System.Windows.Shell.JumpList.Applied.JumpItems.Select(j => j.Arguments));
+                Helper.Call(frm, "FrmMain_FormClosing", frm, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            var saved = new StoryLauncher.CLilac().DbSelect();
+            Assert.Equal("novel", saved.Single().Name);
+        }
+    }
+
+    public class StoryVideoTests
+    {
+        [Fact]
+        public void EngineListsSpeakersAndSpeaksALineToWav()
+        {
+            var lib = new VoiceVoxLib.CVoiceVoxLib();
+            var speaker = lib.GetSpeakers().First();
+            var style = speaker.Styles.First();
+            var query = lib.SetAudioQuery("こんにちは", style.Id);
+            Assert.Equal("こんにちは", query.Kana);
+            Assert.Equal("200", lib.SetSynthesis(style.Id, query));
+        }
+
+        [Fact]
+        public void UnknownSpeakerGivesNoQuery()
+        {
+            Assert.Null(new VoiceVoxLib.CVoiceVoxLib().GetSpeakers().FirstOrDefault(s => s.Name == "none"));
+            Assert.ThrowsAny<Exception>(() => new VoiceVoxLib.CVoiceVoxLib().SetAudioQuery("あ", 99));
+        }
+
+        [Fact]
+        public void LineSentOverIpcBecomesAScene()
+        {
+            Helper.Set(Helper.Settings(typeof(StoryVideo.FrmMain)), "bVoicevox", false);
+            using (var frm = new StoryVideo.FrmMain())
+            {
+                Helper.Call(frm, "ServiceRun");
+                try
+                {
+                    string dir = Helper.TempDir();
+                    var node = Helper.Story(dir, out string xml, "「おはよう」");
+                    using (var video = new CVideo.FrmMain(new CPlugIn2.CStoryEditorPlugin2 { TreeNode = node, StrXmlFileName = xml, StrNodeTitle = "物語" }))
+                    {
+                        Assert.Equal("", video.Send("「おはよう」"));
+                    }
+                    Application.DoEvents();
+                    Assert.Equal("「おはよう」", Helper.Get<TreeView>(frm, "treeView").Nodes[0].Text);
+                }
+                finally
+                {
+                    Helper.Call(frm, "ServiceStop");
+                }
+            }
+        }
+    }
+
+    public class CBBoardTests
+    {
+        [Fact]
+        public void PostsAreKeptAndTheTemplateWritesTheNodeFile()
+        {
+            string dir = Helper.TempDir();
+            File.WriteAllText(Path.Combine(dir, "story.xml"), "<root />");
+            Directory.CreateDirectory(Path.Combine(dir, "template"));
+            File.WriteAllText(Path.Combine(dir, "template", "board.tmp"), "{\"Mode\":1,\"Name\":\"掲示板\",\"Header\":\"[\",\"Body\":\"%name%:%body%\",\"Footer\":\"]\"}");
+            var data = new CPlugIn.CStoryEditorPlugin { StrXmlFileName = Path.Combine(dir, "story.xml"), StrNodeFileName = "scene.txt", StrNodeTitle = "scene" };
+            using (var frm = new CBBoard.FrmMain(data))
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                Helper.Get<ComboBox>(frm, "cbName").Text = "太郎";
+                Helper.Get<TextBox>(frm, "txtBody").Text = "こんにちは";
+                Helper.Call(frm, "BtnSave_Click", frm, EventArgs.Empty);
+                Helper.Get<CheckBox>(frm, "cbAuto").Checked = false;
+                Helper.Get<RadioButton>(frm, "rbMake02").Checked = true;
+                Helper.Answer(DialogResult.OK);
+                Helper.Call(frm, "BtnMake_Click", frm, EventArgs.Empty);
+            }
+            Assert.Contains("太郎:こんにちは", File.ReadAllText(Path.Combine(dir, "scene.txt")));
+            using (var frm = new CBBoard.FrmMain(data))
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                Assert.Single(Helper.Get<ListView>(frm, "listBoard").Items);
+            }
+        }
+
+        [Fact]
+        public void BrokenPostFileGivesAnEmptyBoard()
+        {
+            string dir = Helper.TempDir();
+            File.WriteAllText(Path.Combine(dir, "story.xml"), "<root />");
+            File.WriteAllText(Path.Combine(dir, "scene.bbs"), "[{\"No\":");
+            var data = new CPlugIn.CStoryEditorPlugin { StrXmlFileName = Path.Combine(dir, "story.xml"), StrNodeFileName = "scene.txt", StrNodeTitle = "scene" };
+            using (var frm = new CBBoard.FrmMain(data))
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                Assert.Empty(Helper.Get<ListView>(frm, "listBoard").Items);
+            }
+        }
+    }
+}
