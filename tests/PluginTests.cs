@@ -86,7 +86,7 @@ namespace Tests
             remote.OnTrance += e => received.Add(e.Message);
             var channel = new IpcServerChannel(StoryVideoObject.CStoryVideoObject.ServerName);
             ChannelServices.RegisterChannel(channel, false);
-            ObjRef objRef = RemotingServices.Marshal(remote, StoryVideoObject.CStoryVideoObject.ObjectName, typeof(StoryVideoObject.CStoryVideoObject));
+            RemotingServices.Marshal(remote, StoryVideoObject.CStoryVideoObject.ObjectName, typeof(StoryVideoObject.CStoryVideoObject));
             try
             {
                 string dir = Helper.TempDir();
@@ -100,7 +100,7 @@ namespace Tests
             }
             finally
             {
-                RemotingServices.Unmarshal(objRef);
+                RemotingServices.Disconnect(remote);
                 ChannelServices.UnregisterChannel(channel);
             }
         }

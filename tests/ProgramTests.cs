@@ -106,6 +106,7 @@ namespace Tests
                 finally
                 {
                     Helper.Call(frm, "ServiceStop");
+                    System.Runtime.Remoting.RemotingServices.Disconnect(Helper.Get<StoryVideoObject.CStoryVideoObject>(frm, "m_remoteObject"));
                 }
             }
         }

@@ -14,7 +14,8 @@ namespace StoryDonation
         public string AppID { get; set; }
         public string AppKey { get; set; }
         public string Expiration { get; set; }
-        readonly string strUrl = "https://story-editor.example/soft/StoryEditor/donation.php";
+        // The appSettings key DonationUrl, when the program's config has it, points the check elsewhere.
+        readonly string strUrl = System.Configuration.ConfigurationManager.AppSettings["DonationUrl"] ?? "https://story-editor.example/soft/StoryEditor/donation.php";
         public CStoryDonation()
         {
             AppID = "";

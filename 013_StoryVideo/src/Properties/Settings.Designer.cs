@@ -10,12 +10,12 @@ namespace StoryVideo.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
-        /// <summary>Mono writes a setting that was never read as empty, so each is read first.</summary>
+        /// <summary>Mono writes a setting still at its default as empty, so each is set before saving.</summary>
         public override void Save()
         {
             foreach (SettingsProperty property in Properties)
             {
-                _ = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
             base.Save();
         }

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using CorePack;
+using StoryDonation;
+using Xunit;
+
+namespace Tests
+{
+    public class LibraryTests
+    {
+        [StructLayout(LayoutKind.Sequential)]
+        private struct Block
+        {
+            public int Number;
+            public byte Flag;
+        }
+
+        [Fact]
+        public void CsvKeepsQuotedSeparatorsAndLineSplitDropsEmptyEntries()
+        {
+            string file = Path.Combine(Helper.TempDir(), "a.csv");
+            File.WriteAllText(file, "a, \"b,c\"\r\nd,e\r\n");
+            Assert.Equal(new[] { new[] { "a", "b,c" }, new[] { "d", "e" } }, CSVManager.Context(file).ToArray());
+            Assert.Equal(new[] { new[] { "[a", "b]" }, new[] { "[c]" } },
+                CSVManager.ConvertData("a,b\n\nc", ",", "[", "]", StringSplitOptions.RemoveEmptyEntries, "\n").ToArray());
+        }
+
+        [Fact]
+        public void ZipExtractionOverwritesOnlyWhenAskedAndRefusesEntriesOutsideTheFolder()
+        {
+            string dir = Helper.TempDir();
+            string zip = Path.Combine(dir, "a.zip"), dest = Path.Combine(dir, "out");
+            using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+                using (StreamWriter writer = new StreamWriter(archive.CreateEntry("sub/a.txt").Open()))
+                    writer.Write("new");
+            Directory.CreateDirectory(Path.Combine(dest, "sub"));
+            File.WriteAllText(Path.Combine(dest, "sub", "a.txt"), "old");
+            CZipFileExtensionsEx.ExtractToDirectory(zip, dest, false);
+            Assert.Equal("old", File.ReadAllText(Path.Combine(dest, "sub", "a.txt")));
+            CZipFileExtensionsEx.ExtractToDirectory(zip, dest, true);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dest, "sub", "a.txt")));
+
+            string bad = Path.Combine(dir, "bad.zip");
+            using (ZipArchive archive = ZipFile.Open(bad, ZipArchiveMode.Create))
+                archive.CreateEntry("../escape.txt");
+            Assert.Throws<IOException>(() => CZipFileExtensionsEx.ExtractToDirectory(bad, dest, true));
+            Assert.False(File.Exists(Path.Combine(dir, "escape.txt")));
+        }
+
+        [Fact]
+        public void BinaryBlockIsReadWithItsPadding()
+        {
+            string file = Path.Combine(Helper.TempDir(), "a.bin");
+            File.WriteAllBytes(file, new byte[] { 5, 1, 0, 0, 1, 0, 0, 0, 9, 0, 0, 0, 0, 0, 0, 0 });
+            using (FileStream stream = BinaryRead.ReadBinary(file))
+            {
+                Assert.Equal(261, BinaryRead.ReadBlock<Block>(stream).Number);
+                Block second = BinaryRead.ReadBlock<Block>(stream);
+                Assert.Equal(9, second.Number);
+                Assert.Equal(0, second.Flag);
+            }
+        }
+
+        [Fact]
+        public void StreamStringFramesEachStringWithItsLength()
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                CStreamString framed = new CStreamString(stream);
+                Assert.Equal(12, framed.WriteString("ストーリー"));
+                framed.WriteString("2");
+                stream.Position = 0;
+                Assert.Equal(0, stream.ReadByte());
+                Assert.Equal(10, stream.ReadByte());
+                stream.Position = 0;
+                Assert.Equal("ストーリー", framed.ReadString());
+                Assert.Equal("2", framed.ReadString());
+            }
+        }
+
+        [Fact]
+        public void SettingsFileValuesAreTypedAndMissingOrBadOnesFallBack()
+        {
+            string file = Path.Combine(Helper.TempDir(), "a.config");
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><configuration><appSettings>" +
+                "<add key=\"Count\" value=\"12\" /><add key=\"Rate\" value=\"12.5\" /><add key=\"On\" value=\"True\" />" +
+                "<add key=\"Wait\" value=\"1:30:00\" /></appSettings></configuration>");
+            CAppSettingsWrapper settings = new CAppSettingsWrapper(file);
+            Assert.Equal(12, settings.GetIntSetting("Count"));
+            Assert.Equal(0, settings.GetIntSetting("Rate"));
+            Assert.Equal(0, settings.GetIntSetting("None"));
+            Assert.True(settings.GetBoolSetting("On"));
+            Assert.Equal(TimeSpan.FromMinutes(90), settings.GetTimeSpanSetting("Wait"));
+            Assert.Equal(TimeSpan.Zero, settings.GetTimeSpanSetting("On"));
+        }
+
+        [Fact]
+        public void TraceLogAppendsMessageAndExceptionInShiftJis()
+        {
+            string module = "Tests" + Guid.NewGuid().ToString("N");
+            CTraceLog log = new CTraceLog(false, module);
+            log.WriteTraceLog("一件目", null);
+            log.WriteTraceLog("二件目", new InvalidOperationException("原因"));
+            string text = File.ReadAllText(Directory.GetFiles(Path.Combine(CCorePack.TempPath, module)).Single(), Encoding.GetEncoding("Shift-JIS"));
+            Assert.Contains("一件目", text);
+            Assert.Contains("二件目", text);
+            Assert.Contains("System.InvalidOperationException: 原因", text);
+            Directory.Delete(Path.Combine(CCorePack.TempPath, module), true);
+        }
+
+        [Fact]
+        public void DonationCheckIsRefusedByTheStandIn()
+        {
+            CStoryDonation donation = new CStoryDonation();
+            CSupporter supporter = donation.GetDonation("any");
+            Assert.False(supporter.IsSupporter);
+            Assert.Equal("", supporter.AppKey);
+            Assert.Equal("", donation.GetExpiration());
+        }
+    }
+}
