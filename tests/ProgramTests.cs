@@ -156,3 +156,26 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>Run by tests/run before it starts the stand-in servers.</summary>
+    public class ServersDownTests
+    {
+        [Fact]
+        public void UpdateChecksAndEngineCheckFailQuietlyWhenNoServerAnswers()
+        {
+            using (var frm = new StoryEditorUpdate.FrmMain())
+            {
+                Assert.False((bool)Helper.Call(frm, "VersionCheck", typeof(object).Assembly.Location));
+                Assert.False((bool)Helper.Call(frm, "GetInfomation"));
+                Assert.Null(Helper.Call(frm, "GetMesseage"));
+            }
+            using (var frm = new StoryVideo.FrmMain())
+            {
+                Helper.Call(frm, "FrmInit");
+                Assert.False((bool)Helper.Call(frm, "CheckServerRun"));
+            }
+        }
+    }
+}
