@@ -63,6 +63,19 @@ namespace Tests
             var saved = new StoryLauncher.CLilac().DbSelect();
             Assert.Equal("novel", saved.Single().Name);
         }
+
+        [Fact]
+        public void EntryRegisteredThroughTheDialogIsStored()
+        {
+            Helper.Set(Helper.Settings(typeof(StoryLauncher.FrmMain)), "xmlFileName", Path.Combine(Helper.TempDir(), "launcher.xml"));
+            // MenuRegist_Click's path: frmRegist, getResult, then CLilac.DbUpdate on the list (here the blank placeholder).
+            using (var dlg = new StoryLauncher.frmRegist())
+            {
+                dlg.txtFileName.Text = "/stories/冬の物語.sep";
+                var list = new StoryLauncher.CLilac(new[] { new StoryLauncher.CLauncherData() }).DbUpdate(dlg.getResult());
+                Assert.Equal("冬の物語", list.Single().Name);
+            }
+        }
     }
 
     public class StoryVideoTests
@@ -83,6 +96,21 @@ namespace Tests
         {
             Assert.Null(new VoiceVoxLib.CVoiceVoxLib().GetSpeakers().FirstOrDefault(s => s.Name == "none"));
             Assert.ThrowsAny<Exception>(() => new VoiceVoxLib.CVoiceVoxLib().SetAudioQuery("あ", 99));
+        }
+
+        [Fact]
+        public void ProjectWithASceneWithoutFilesIsSaved()
+        {
+            Helper.Set(Helper.Settings(typeof(StoryVideo.FrmMain)), "bVoicevox", false);
+            using (var frm = new StoryVideo.FrmMain())
+            {
+                Helper.Call(frm, "MenuSceneAdd_Click", frm, EventArgs.Empty);
+                string file = Path.Combine(Helper.TempDir(), "教室.svp");
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                frm.GetType().GetField("m_saveFileName", flags).SetValue(frm, file);
+                frm.GetType().GetMethod("ActionSave", flags, null, new[] { typeof(bool) }, null).Invoke(frm, new object[] { false });
+                Assert.Contains("新規作成", File.ReadAllText(file, System.Text.Encoding.GetEncoding("shift_jis")));
+            }
         }
 
         [Fact]
@@ -138,6 +166,44 @@ namespace Tests
             {
                 Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
                 Assert.Single(Helper.Get<ListView>(frm, "listBoard").Items);
+            }
+        }
+
+        [Fact]
+        public void GlobalTemplateSavedInTheEditorIsListedOnTheBoard()
+        {
+            string dir = Helper.TempDir();
+            File.WriteAllText(Path.Combine(dir, "story.xml"), "<root />");
+            var data = new CPlugIn.CStoryEditorPlugin { StrXmlFileName = Path.Combine(dir, "story.xml"), StrNodeFileName = "scene.txt", StrNodeTitle = "scene" };
+            string name = "全体用" + Guid.NewGuid().ToString("N"), saved = null;
+            // Works in the editor while BtnTemplate_Click waits on it: 全体 新規, a name, 保存, close.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var editor = Application.OpenForms.OfType<CBBoard.FrmTemplate>().FirstOrDefault();
+                if (editor == null) return;
+                timer.Dispose();
+                Helper.Call(editor, "BtnGlobalAdd_Click", editor, EventArgs.Empty);
+                Helper.Get<TextBox>(editor, "txtName").Text = name;
+                Helper.Call(editor, "BtnSave_Click", editor, EventArgs.Empty);
+                saved = (string)Helper.Get<ListView>(editor, "listGlobal").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name)?.Tag;
+                editor.Close();
+            };
+            using (var frm = new CBBoard.FrmMain(data))
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                timer.Start();
+                try
+                {
+                    Helper.Call(frm, "BtnTemplate_Click", frm, EventArgs.Empty);
+                    Assert.NotNull(saved);
+                    Assert.Contains(name, Helper.Get<ComboBox>(frm, "cbTemplate").Items.Cast<string>());
+                }
+                finally
+                {
+                    // A global template would come first on the board in the other tests.
+                    if (saved != null) File.Delete(saved);
+                }
             }
         }
 

@@ -42,5 +42,19 @@ namespace Tests
                 Assert.Empty(Helper.Get<TreeView>(frm, "treeView").Nodes);
             }
         }
+
+        [Fact]
+        public void EveryCategoryHasItsTemplateFolderBesideTheExe()
+        {
+            // TemplateSaveAction writes to, and AddTemplate lists, template\<category Name>\ beside StoryTemplate.exe.
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(StoryTemplate.FrmMain).Assembly.Location), "..", "StoryTemplate", "template");
+            using (var frm = new StoryTemplate.FrmMain())
+            {
+                foreach (TreeNode category in Helper.Get<TreeView>(frm, "templateView").Nodes)
+                {
+                    Assert.True(Directory.Exists(Path.Combine(folder, category.Name)), category.Name);
+                }
+            }
+        }
     }
 }

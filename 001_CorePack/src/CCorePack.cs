@@ -27,7 +27,7 @@ namespace CorePack
         }
         public static string GetFilePath(string strFileName)
         {
-            return Path.GetDirectoryName(strFileName);
+            return strFileName == "" ? "" : Path.GetDirectoryName(strFileName);
         }
         public static string GetFileName(string strFileName)
         {

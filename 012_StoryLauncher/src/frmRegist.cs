@@ -50,9 +50,10 @@ namespace StoryLauncher
             FormClosing += (s, e) => { Properties.Settings.Default.frmRegistPoint = Location; Properties.Settings.Default.Save(); };
         }
 
-        /// <summary>入力された項目（名前が空ならファイル名）</summary>
+        /// <summary>入力された項目（名前が空ならファイル名）。CLilac が保存するようデータとして印を付ける</summary>
         public CLauncherData getResult()
         {
+            data.IsData = true;
             data.StoryFileName = txtFileName.Text;
             data.Name = txtName.Text != "" ? txtName.Text : Path.GetFileNameWithoutExtension(txtFileName.Text);
             return data;

@@ -137,7 +137,7 @@ namespace CBBoard
 			listLocal.Items.Clear();
 
 			// SaveTemplate builds the same path for mode 0, so the two strings must stay the same.
-			string strGlobalFolder = CCorePack.LocalApplicationDataPath + @"\nfox.biz\StoryEditor\plugin\template\" ;
+			string strGlobalFolder = CCorePack.LocalApplicationDataPath + @"\vendor.example\StoryEditor\plugin\template\" ;
 			Directory.CreateDirectory(strGlobalFolder);
 			LoadTemplate(listGlobal, strGlobalFolder);
 
@@ -254,7 +254,7 @@ namespace CBBoard
 				string strFolder;
                 if (_bMode == 0)
 				{
-					strFolder = CCorePack.LocalApplicationDataPath + @"\nfox.biz\StoryEditor\plugin\template\" ;
+					strFolder = CCorePack.LocalApplicationDataPath + @"\vendor.example\StoryEditor\plugin\template\" ;
 				}
 				else
 				{
