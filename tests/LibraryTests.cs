@@ -121,5 +121,28 @@ namespace Tests
             Assert.Equal("", supporter.AppKey);
             Assert.Equal("", donation.GetExpiration());
         }
+
+        [Fact]
+        public void StatementsRunThroughDBAccessAndAFailedOneGivesMinusOne()
+        {
+            DBAccess db = new DBAccess(System.Configuration.ConfigurationManager.AppSettings["DBConnection"]);
+            try
+            {
+                db.ExecuteNonQuery("CREATE TABLE season (name NVARCHAR(10))");
+                Assert.Equal(2, db.ExecuteNonQuery("INSERT INTO season VALUES ('春'), ('夏')"));
+                var names = new System.Collections.Generic.List<string>();
+                using (var reader = db.ExecuteReader("SELECT name FROM season"))
+                {
+                    while (reader.Read()) names.Add(reader.GetString(0));
+                }
+                Assert.Equal(new[] { "春", "夏" }, names);
+                Assert.Equal(-1, db.ExecuteNonQuery("DELETE FROM none"));
+                Assert.Contains("none", db.strError);
+            }
+            finally
+            {
+                db.Close();
+            }
+        }
     }
 }

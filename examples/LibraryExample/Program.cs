@@ -1,10 +1,12 @@
 /*
  * Example of the library jobs nothing else in the suite calls: CorePack's CSV, trace log, zip,
- * binary read, stream string, app settings and FTP, and StoryDonation's supporter check.
- * Started by run (beside this file), which starts a local FTP server and the donation stand-in.
+ * binary read, stream string, app settings, FTP and DBAccess, and StoryDonation's supporter check.
+ * Started by run (beside this file), which starts a local FTP server and the SQL Server and donation
+ * stand-ins.
  * Usage: LibraryExample.exe ftpPort
  */
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
@@ -74,6 +76,18 @@ namespace LibraryExample
             // The trailing slash makes the request change into the folder first, so NLST gives bare names.
             ftp.DownloadFileList("pub/sub/", Path.Combine(work, "downloaded"));
             Console.WriteLine("ftp download: " + File.ReadAllText(Path.Combine(work, "downloaded", "a.txt")));
+
+            // DBAccess against the SQL Server stand-in: a table, two rows, read back, a failing statement
+            DBAccess db = new DBAccess(settings.GetSetting("DBConnection"));
+            db.ExecuteNonQuery("CREATE TABLE story (title NVARCHAR(50), deadline NVARCHAR(10))");
+            Console.WriteLine("db insert: " + db.ExecuteNonQuery("INSERT INTO story VALUES ('spring', '2027/03/31'), ('summer', '2027/08/31')"));
+            using (SqlDataReader reader = db.ExecuteReader("SELECT title, deadline FROM story ORDER BY title"))
+            {
+                while (reader.Read())
+                    Console.WriteLine("db row: " + reader.GetString(0) + " " + reader.GetString(1));
+            }
+            Console.WriteLine("db missing table: " + db.ExecuteNonQuery("DELETE FROM none") + " " + db.strError);
+            db.Close();
 
             // Supporter check (the stand-in refuses)
             CSupporter supporter = new CStoryDonation().GetDonation("example");
