@@ -51,11 +51,19 @@ namespace Tests
             Assert.False(File.Exists(Path.Combine(dir, "escape.txt")));
         }
 
+        /// <summary>A stream that hands its bytes over three at a time, as a pipe may.</summary>
+        private class ChunkedStream : MemoryStream
+        {
+            public override int Read(byte[] buffer, int offset, int count) => base.Read(buffer, offset, Math.Min(count, 3));
+        }
+
         [Fact]
         public void BinaryBlockIsReadWithItsPadding()
         {
             string file = Path.Combine(Helper.TempDir(), "a.bin");
             File.WriteAllBytes(file, new byte[] { 5, 1, 0, 0, 1, 0, 0, 0, 9, 0, 0, 0, 0, 0, 0, 0 });
+            Assert.Equal(261, BinaryRead.ReadBlock<Block>(file).Number);
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             using (FileStream stream = BinaryRead.ReadBinary(file))
             {
                 Assert.Equal(261, BinaryRead.ReadBlock<Block>(stream).Number);
@@ -68,7 +76,7 @@ namespace Tests
         [Fact]
         public void StreamStringFramesEachStringWithItsLength()
         {
-            using (MemoryStream stream = new MemoryStream())
+            using (MemoryStream stream = new ChunkedStream())
             {
                 CStreamString framed = new CStreamString(stream);
                 Assert.Equal(12, framed.WriteString("ストーリー"));
@@ -80,6 +88,25 @@ namespace Tests
                 Assert.Equal("ストーリー", framed.ReadString());
                 Assert.Equal("2", framed.ReadString());
             }
+        }
+
+        [Fact]
+        public void WorkerDownloadOnTheUIThreadEndsAndReportsAFailedConnection()
+        {
+            FtpFile last = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                CFTPManager ftp = new CFTPManager("anonymous", "", 2129) { ServerAddress = "127.0.0.1" };
+                ftp.FtpDownload += file => last = file;
+                ftp.DownloadFileWorker(new FtpFile { ServerPath = "pub", ServerFileName = "a.txt", SaveFileName = Path.Combine(Helper.TempDir(), "a.txt") });
+            }) { IsBackground = true };
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(20000));
+            Assert.True(last.IsError);
+            Assert.False(last.IsDownload);
+            Assert.NotEqual("", last.LastErrorMesseage);
         }
 
         [Fact]

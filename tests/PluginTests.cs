@@ -58,6 +58,19 @@ namespace Tests
                 string text = File.ReadAllText(output, System.Text.Encoding.GetEncoding("shift_jis"));
                 Assert.Contains("「おはよう」", text);
                 Assert.Contains("第一章", text);
+
+                // The output folder is kept as it is from one session to the next.
+                Helper.Get<TextBox>(frm, "txtFileName").Text = dir;
+                Helper.Call(frm, "saveData");
+                Helper.Call(frm, "loadData");
+                Assert.Equal(dir, Helper.Get<TextBox>(frm, "txtFileName").Text);
+
+                // With neither output chosen the form asks, and Yes exports to the clipboard.
+                Helper.Get<CheckBox>(frm, "cbFile").Checked = false;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "btnRun_Click", frm, EventArgs.Empty);
+                Assert.True(Helper.Get<CheckBox>(frm, "cbClipBoard").Checked);
+                Assert.Contains("「おはよう」", Clipboard.GetText());
             }
         }
 

@@ -95,7 +95,7 @@ namespace Tests
         public void UnknownSpeakerGivesNoQuery()
         {
             Assert.Null(new VoiceVoxLib.CVoiceVoxLib().GetSpeakers().FirstOrDefault(s => s.Name == "none"));
-            Assert.ThrowsAny<Exception>(() => new VoiceVoxLib.CVoiceVoxLib().SetAudioQuery("あ", 99));
+            Assert.Null(new VoiceVoxLib.CVoiceVoxLib().SetAudioQuery("あ", 99));
         }
 
         [Fact]

@@ -38,9 +38,9 @@ namespace CorePack
         /// </summary>
         public static T ReadBlock<T>(string strFileName) where T : struct
         {
-            System.IO.FileStream fileStream = new System.IO.FileStream(strFileName, FileMode.Open, FileAccess.Read);
-            System.IO.BinaryReader binReader = new System.IO.BinaryReader(fileStream);
-            return ReadBlock<T>(binReader);
+            using (System.IO.FileStream fileStream = new System.IO.FileStream(strFileName, FileMode.Open, FileAccess.Read))
+            using (System.IO.BinaryReader binReader = new System.IO.BinaryReader(fileStream))
+                return ReadBlock<T>(binReader);
         }
 
         /// <summary>
@@ -61,14 +61,20 @@ namespace CorePack
             // struct holding an int and a byte takes 8 bytes, not 5.
             int iBlockSize = Marshal.SizeOf(typeof(T)); // 資料塊大小 
             IntPtr ptr = Marshal.AllocHGlobal(iBlockSize);
-            // Near end of file ReadBytes returns fewer than iBlockSize bytes, and Marshal.Copy
-            // then throws because the array is shorter than the count.
-            Marshal.Copy(binReader.ReadBytes(iBlockSize), 0, ptr, iBlockSize);
-            T objT = Marshal.PtrToStructure<T>(ptr); //重新還原成指定的結構formate。
-            // PtrToStructure has already built a managed copy, so the unmanaged buffer can be
-            // freed here.
-            Marshal.FreeHGlobal(ptr);
-            return objT;
+            try
+            {
+                // Near end of file ReadBytes returns fewer than iBlockSize bytes, and Marshal.Copy
+                // then throws because the array is shorter than the count.
+                Marshal.Copy(binReader.ReadBytes(iBlockSize), 0, ptr, iBlockSize);
+                T objT = Marshal.PtrToStructure<T>(ptr); //重新還原成指定的結構formate。
+                return objT;
+            }
+            finally
+            {
+                // PtrToStructure has already built a managed copy, so the unmanaged buffer can be
+                // freed here, and it is freed when the copy throws as well.
+                Marshal.FreeHGlobal(ptr);
+            }
         }
     }
 }

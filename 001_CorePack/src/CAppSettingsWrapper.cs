@@ -68,9 +68,9 @@ namespace   CorePack
         {
             if( !bFlgApp )
             {
-                // For a key absent from the file the indexer returns null and reading Value
-                // throws; the typed getters catch this.
-                return config.AppSettings.Settings[key].Value;
+                // For a key absent from the file the indexer returns null, and so does this, as
+                // the application-settings path does.
+                return config.AppSettings.Settings[key]?.Value;
             }
             else
             {

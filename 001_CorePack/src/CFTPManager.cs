@@ -103,7 +103,7 @@ namespace CorePack
         public string TraceLogFolder { get; set; } = Application.StartupPath + @"\Trace";       // トレースログの出力フォルダー
 
         // ディテールのパターン
-        public string Pattern { get; set; } = @"(?<permissions>[-rwx]+)\s+(?<links>\d+)\s+(?<owner>\w+)\s+(?<size>\d+)\s+(?<month>\w+)\s+(?<day>\d+)\s+(?<year>\d+:\d+)\s+(?<name>.+)";
+        public string Pattern { get; set; } = @"(?<permissions>[-rwx]+)\s+(?<links>\d+)\s+(?<owner>\w+)\s+(?<size>\d+)\s+(?<month>\w+)\s+(?<day>\d+)\s+(?<time>\d+:\d+)\s+(?<name>.+)";
 
         public Ftp()
         {
@@ -394,10 +394,10 @@ namespace CorePack
             bw.RunWorkerAsync(ftpFile);
 
             // Spins until IsBusy turns false, so the method returns only after the worker has
-            // finished.
+            // finished; DoEvents lets a completion posted to this (UI) thread run.
             do
             {
-
+                Application.DoEvents();
             } while (bw.IsBusy);
 
             bw.Dispose();
@@ -445,6 +445,9 @@ namespace CorePack
             Int64 iTotalCount = 0;
 
             // 処理
+            // A failed download ends with IsError and its message on the final event.
+            try
+            {
             using (FtpWebResponse res = this.Connect(objFtpFile.ServerPath + "/" + objFtpFile.ServerFileName, "RETR"))
             using (System.IO.Stream resStream = res.GetResponseStream())
             using (System.IO.FileStream fs = System.IO.File.Create(objFtpFile.SaveFileName))
@@ -467,6 +470,12 @@ namespace CorePack
 
                 }
             }     
+            }
+            catch (Exception ex)
+            {
+                objFtpFile.IsError = true;
+                objFtpFile.LastErrorMesseage = ex.Message;
+            }
 
             if (Trace == true) { TraceLog("Finish:" + objFtpFile.ServerFileName, "DownloadWorker", "FtpManager_"); }
 

@@ -53,6 +53,8 @@ namespace CorePack
         }
         public System.IO.Stream Open()
         {
+            // A stream opened before is closed first, so its file handle is not left open.
+            __stream?.Dispose();
             // FileShare.Read lets other readers open the file at the same time but blocks writers.
             System.IO.Stream stream = new System.IO.FileStream(__FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
             __stream = stream;

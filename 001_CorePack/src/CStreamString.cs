@@ -49,10 +49,20 @@ namespace CorePack
 
             // High byte first: bytes 0x01 and 0x2C give 1*256+44 = 300 bytes, which is 150 UTF-16
             // code units.
-            iLen = ioStream.ReadByte() * 256;
-            iLen += ioStream.ReadByte();
+            int iHigh = ioStream.ReadByte();
+            int iLow = ioStream.ReadByte();
+            // The peer closed the stream: there is no string to read.
+            if (iHigh < 0 || iLow < 0) return null;
+            iLen = iHigh * 256 + iLow;
             var inBuffer = new byte[iLen];
-            ioStream.Read(inBuffer, 0, iLen);
+            // A pipe may hand the bytes over in several chunks, so read until all have come.
+            int iRead = 0;
+            while (iRead < iLen)
+            {
+                int iCount = ioStream.Read(inBuffer, iRead, iLen - iRead);
+                if (iCount <= 0) break;
+                iRead += iCount;
+            }
 
             return streamEncoding.GetString(inBuffer);
         }
@@ -67,10 +77,10 @@ namespace CorePack
             byte[] outBuffer = streamEncoding.GetBytes(outString);
             int len = outBuffer.Length;
             // The prefix holds only two bytes, so lengths above 65535 are clamped and the string
-            // is sent cut to 65535 bytes.
+            // is sent cut to 65534 bytes, a whole number of UTF-16 code units.
             if (len > UInt16.MaxValue)
             {
-                len = (int)UInt16.MaxValue;
+                len = (int)UInt16.MaxValue - 1;
             }
             // For len 300 this writes 1 then 44, the order ReadString expects.
             ioStream.WriteByte((byte)(len / 256));
@@ -78,7 +88,7 @@ namespace CorePack
             ioStream.Write(outBuffer, 0, len);
             ioStream.Flush();
 
-            return outBuffer.Length + 2;
+            return len + 2;
         }
     }
 }

@@ -42,13 +42,15 @@ namespace CText
 
         public CStoryEditorPlugin2 Run(CStoryEditorPlugin2 mPluginData)
         {
-            frmMain mFrm = new frmMain(mPluginData);
+            using (frmMain mFrm = new frmMain(mPluginData))
+            {
             DialogResult strResult = mFrm.ShowDialog();
             CStoryEditorPlugin2 mResult = mFrm.getPluginData();
             // The result is set only after ShowDialog returns, so the editor receives both the
             // edited data and how the dialog was closed.
             mResult.Result = strResult;
             return mResult;
+            }
         }
     }
 }

@@ -217,10 +217,10 @@ namespace CText
 
 			try
 			{
-				// Only the folder of the chosen file is stored, so on the next run txtFileName
-				// holds a directory, which btnFileName_Click accepts. An empty or invalid path
-				// makes GetDirectoryName throw, and the previously stored value is kept.
-				string sFileName = Path.GetDirectoryName(this.txtFileName.Text);
+				// Only the folder of the chosen file is stored (a folder is stored as it is), so on
+				// the next run txtFileName holds a directory, which btnFileName_Click accepts. An
+				// empty or invalid path makes GetDirectoryName throw, and the previously stored value is kept.
+				string sFileName = Directory.Exists(this.txtFileName.Text) ? this.txtFileName.Text : Path.GetDirectoryName(this.txtFileName.Text);
 				ini["frmMain","iniFileName"] = sFileName;
 			}
 			catch
@@ -437,14 +437,10 @@ namespace CText
 			{
 				sMes = "【" + sSB.Title + "】を、テキストファイルにエクスポートします。" + Environment.NewLine;
 			}
-			else
-			{
-				sMes = "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
-			}
 
-			if(!this.cbClipBoard.Checked)
+			if(this.cbClipBoard.Checked)
 			{
-				sMes = "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
+				sMes += "【" + sSB.Title + "】を、クリップボードにエクスポートします。" + Environment.NewLine;
 			}
 			else
 			{

@@ -49,10 +49,12 @@ namespace CVideo
         /// <returns></returns>
         public DialogResult Config(string strDllFileName)
         {
-            FrmConfig frm = new FrmConfig(strDllFileName);
-            // ShowDialog blocks until the dialog closes; it gives OK only after the settings
-            // button has saved, and Cancel when the window is closed any other way.
-            return frm.ShowDialog();
+            using (FrmConfig frm = new FrmConfig(strDllFileName))
+            {
+                // ShowDialog blocks until the dialog closes; it gives OK only after the settings
+                // button has saved, and Cancel when the window is closed any other way.
+                return frm.ShowDialog();
+            }
         }
 
         /// <summary>設定メニュー用メニュー</summary>

@@ -202,8 +202,8 @@ namespace VoiceVoxLib
           string jsonString = responsData(HttpMethod.Post, url, p);
 
           m_responseJson =jsonString;
-          // Returns null when the request failed, since deserializing null text yields null.
-          return JsonConvert.DeserializeObject<SAudioQuery>(jsonString);
+          // Returns null when the request failed.
+          return jsonString == null ? null : JsonConvert.DeserializeObject<SAudioQuery>(jsonString);
         }
 
         public string setSynthesis(int speaker, SAudioQuery query)
@@ -216,7 +216,7 @@ namespace VoiceVoxLib
           p[0].Key = "speaker";
           p[0].Value = speaker.ToString();
 
-          string json = JsonConvert.SerializeObject(query);
+          string json = JsonConvert.SerializeObject(query, new JsonSerializerSettings { ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver() });
           // Returns "200" on success with the WAV audio available through BinaryFile, or null on
           // failure.
           return responsData(HttpMethod.Post, url, p, json);

@@ -310,7 +310,8 @@ namespace VoiceVoxLib
             // reads the reply as JSON text.
             string strResult = ResponsData(HttpMethod.Post, command, parameters);
             m_responseJson = strResult;
-            SAudioQuery ret = JsonConvert.DeserializeObject<SAudioQuery>(strResult);
+            // A failed request gives no query.
+            SAudioQuery ret = strResult == null ? null : JsonConvert.DeserializeObject<SAudioQuery>(strResult);
             return ret;
         }
 
@@ -335,8 +336,9 @@ namespace VoiceVoxLib
 
             // The query goes back as the JSON body, which makes ResponsData read the audio into
             // m_Stream; the result is "200" on success or null, and the audio itself is read
-            // through BinaryFile. Property names are written as declared, such as SpeedScale.
-            string strJson = JsonConvert.SerializeObject(query);
+            // through BinaryFile. Property names are written with a lower-case first letter, as
+            // the engine names its fields, such as speedScale and accent_phrases.
+            string strJson = JsonConvert.SerializeObject(query, new JsonSerializerSettings { ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver() });
             string strResult = ResponsData(HttpMethod.Post, command,parameters, strJson);
 
             return strResult;

@@ -19,12 +19,15 @@ SPEAKERS = [
 PITCH = {0: 50, 1: 75, 2: 25}
 
 
+# The fields of an audio query that synthesis requires, as the engine names them.
+REQUIRED = ["accent_phrases", "speedScale", "pitchScale", "intonationScale", "volumeScale",
+            "prePhonemeLength", "postPhonemeLength", "outputSamplingRate", "outputStereo"]
+
+
 def value(query, name, default):
-    """Reads a field of the audio query whatever the case of its name."""
-    for key, item in query.items():
-        if key.lower() == name.lower() and item not in (None, ""):
-            return item
-    return default
+    """Reads a field of the audio query by its exact name."""
+    item = query.get(name)
+    return default if item in (None, "") else item
 
 
 class Engine(BaseHTTPRequestHandler):
@@ -65,6 +68,11 @@ class Engine(BaseHTTPRequestHandler):
                              "outputStereo": False, "kana": text})
         elif url.path.strip("/") == "synthesis":
             query = json.loads(body or b"{}")
+            missing = [name for name in REQUIRED if name not in query]
+            if missing:
+                self.reply(422, {"detail": [{"loc": ["body", name], "msg": "field required", "type": "value_error.missing"}
+                                            for name in missing]})
+                return
             speed = int(175 * float(value(query, "speedScale", 1.0)))
             pitch = max(0, min(99, PITCH[speaker] + int(200 * float(value(query, "pitchScale", 0.0)))))
             amplitude = int(100 * float(value(query, "volumeScale", 1.0)))
