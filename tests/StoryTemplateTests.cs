@@ -44,6 +44,36 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeStartedOnACategoryIsSavedThereAndABadRootNameKeepsTheFile()
+        {
+            using (var frm = new StoryTemplate.FrmMain())
+            {
+                Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                var view = Helper.Get<TreeView>(frm, "templateView");
+                var tree = Helper.Get<TreeView>(frm, "treeView");
+                TreeNode category = view.Nodes[3];
+                string folder = Path.Combine(CorePack.CCorePack.GetAssemblyPath(), "template", category.Name);
+                Directory.CreateDirectory(folder);
+                Helper.Call(frm, "TemplateView_AfterSelect", view, new TreeViewEventArgs(category));
+                Helper.Call(frm, "AddNodeAction", (string)category.Tag);
+                string name = "t" + Guid.NewGuid().ToString("N");
+                tree.Nodes[0].Text = name;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "TemplateView_AfterSelect", view, new TreeViewEventArgs(view.Nodes[4]));
+                string saved = Path.Combine(folder, name + ".xml");
+                Assert.True(File.Exists(saved));
+
+                Helper.Call(frm, "TemplateView_AfterSelect", view, new TreeViewEventArgs(category.LastNode));
+                tree.Nodes[0].Text = "悪/役";
+                typeof(StoryTemplate.FrmMain).GetField("isSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frm, false);
+                Helper.Answer(DialogResult.Yes, DialogResult.OK);
+                Helper.Call(frm, "TemplateView_AfterSelect", view, new TreeViewEventArgs(view.Nodes[4]));
+                Assert.True(File.Exists(saved));
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
         public void EveryCategoryHasItsTemplateFolderBesideTheExe()
         {
             // TemplateSaveAction writes to, and AddTemplate lists, template\<category Name>\ beside StoryTemplate.exe.

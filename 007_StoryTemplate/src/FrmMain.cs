@@ -329,10 +329,8 @@ namespace StoryTemplate
         {
             foreach (XmlNode xmlNode in Parentnode.ChildNodes)
             {
-                // Whitespace text nodes between elements are skipped. Any other non-element child,
-                // such as a comment, fails the XmlElement cast and ends the whole load in
-                // LoadStoryFile's catch.
-                if (xmlNode.Name != "#text")
+                // Only elements become nodes; text and comments between them are skipped.
+                if (xmlNode.NodeType == XmlNodeType.Element)
                 {
                     CStoryBoard storyBoard = new CStoryBoard
                     {
@@ -594,8 +592,10 @@ namespace StoryTemplate
         }
         private void AboutAction()
         {
-            AboutDialog frmAbout = new AboutDialog();
-            frmAbout.ShowDialog();
+            using (AboutDialog frmAbout = new AboutDialog())
+            {
+                frmAbout.ShowDialog();
+            }
         }
         /// <summary>
         /// Adds an empty template entry under the selected category. Nothing happens when no
@@ -704,9 +704,24 @@ namespace StoryTemplate
             {
                 // Action
                 TreeNode node = treeView.Nodes[0];
+                // The root's text becomes the file name, so it must be one; on Cancel the tree
+                // stays as it is and the old file is kept.
+                if (node.Text.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                {
+                    MessageBox.Show("ルートのテキストに、ファイル名に使えない文字があります。", "Story Editor テンプレート編集");
+                    return DialogResult.Cancel;
+                }
                 // The templateView entry recorded by TemplateView_AfterSelect; its Tag is the
                 // current file path, or "" for a template never saved.
                 TreeNode selectNode = (TreeNode)treeView.Tag;
+                // A tree started on a category node, or before any entry was chosen, gets a new
+                // entry of its own in that category (or in 新規作成), as AddTemplateNodeAction adds one.
+                if (selectNode == null || selectNode.Parent == null)
+                {
+                    TreeNode category = selectNode ?? BaseTemplate("new");
+                    selectNode = new TreeNode { Text = (string)category.Tag, Tag = "" };
+                    category.Nodes.Add(selectNode);
+                }
                 string strFilePath = (string)selectNode.Tag;
                 string strFileName = System.IO.Path.GetFileNameWithoutExtension(strFilePath);
                 // The target folder is named after the entry's category node, for example
@@ -839,8 +854,10 @@ namespace StoryTemplate
             {
                 // For an entry with no file, such as one added by AddTemplateNodeAction, a single
                 // node of the category's type starts the tree and the tree counts as unsaved. A
-                // category node, which has no parent, just leaves the tree empty.
+                // category node, which has no parent, just leaves the tree empty, with nothing
+                // to save.
                 treeView.Nodes.Clear();
+                isSave = true;
                 TreeNode parentNode = node.Parent;
                 if (parentNode != null)
                 {
