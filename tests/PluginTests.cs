@@ -83,11 +83,20 @@ namespace Tests
             using (var frm = new CPdf.FrmMain(data))
             {
                 Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
+                Helper.Get<TextBox>(frm, "txtFileName").Text = "";
+                Helper.Call(frm, "SaveData");
                 string output = Path.Combine(dir, "out.pdf");
                 Helper.Get<TextBox>(frm, "txtFileName").Text = output;
                 Assert.True((bool)Helper.Call(frm, "MkPdf", Helper.Call(frm, "GetNodeData", node, xml)));
                 Assert.StartsWith("%PDF", File.ReadAllText(output).Substring(0, 4));
                 Assert.Contains("IPAGothic", File.ReadAllText(output));
+            }
+            var fonts = new CPdf.JapaneseFontResolver();
+            foreach (string weight in new[] { "ExtraLight", "Normal", "Heavy" })
+            {
+                string face = fonts.ResolveTypeface("gen shin gothic#" + weight.ToLower(), false, false).FaceName;
+                Assert.Equal("GenShinGothic#" + weight, face);
+                Assert.NotEmpty(fonts.GetFont(face));
             }
         }
 

@@ -71,7 +71,8 @@ namespace CPdf
         //実行メイン
         public CStoryEditorPlugin2 Run(CStoryEditorPlugin2 mPluginData)
         {
-            FrmMain frmMain = new FrmMain(mPluginData);
+            using (FrmMain frmMain = new FrmMain(mPluginData))
+            {
             // ShowDialog blocks until the form closes, so the data below is read only after the
             // user finishes.
             DialogResult result = frmMain.ShowDialog();
@@ -81,6 +82,7 @@ namespace CPdf
             // receives.
             data.Result = result;
             return (data);
+            }
         }
     }
 }

@@ -307,8 +307,12 @@ namespace CPdf
 			ini["frmMain", "iniKinsokuString"] = this.txtKinsoku.Text;
 			// Only the folder is kept, with a trailing backslash: a path such as C:\out\a.pdf is
 			// stored as C:\out\. Next session the text box therefore holds a folder, which
-			// BtnFileName_Click recognises through Directory.Exists.
-			ini["frmMain", "iniFileName"] = Path.GetDirectoryName(this.txtFileName.Text) + "\\";
+			// BtnFileName_Click recognises through Directory.Exists. With no file name yet there
+			// is no folder to keep.
+			if (this.txtFileName.Text != "")
+			{
+				ini["frmMain", "iniFileName"] = Path.GetDirectoryName(this.txtFileName.Text) + "\\";
+			}
 		}
 
 		public CStoryEditorPlugin2 GetPluginData()
@@ -560,14 +564,14 @@ namespace CPdf
 					// leading marker does not create an empty first page.
 					if (num4 == 0 && flag)
 					{
-						num5 = 1;
+						num5 = 0;
 					}
 					else
 					{
 						Array.Resize<string>(ref array3, num4 + 1);
 						array3[num4] = text3;
 						num4++;
-						num5 = 1;
+						num5 = 0;
 						text3 = "";
 						flag = false;
 					}
@@ -580,7 +584,7 @@ namespace CPdf
 						Array.Resize<string>(ref array3, num4 + 1);
 						array3[num4] = text3;
 						num4++;
-						num5 = 1;
+						num5 = 0;
 						text3 = "";
 					}
 					flag = false;

@@ -84,16 +84,16 @@ namespace CPdf
             switch (familyName.ToLower())
             {
                 // 源真ゴシック #ExtraLight
-                case "gen shin gothic#extralight": return new FontResolverInfo("GenShinGothic#Medium");
+                case "gen shin gothic#extralight": return new FontResolverInfo("GenShinGothic#ExtraLight");
 
                 // 源真ゴシック #Normal
-                case "gen shin gothic#normal": return new FontResolverInfo("GenShinGothic#Medium");
+                case "gen shin gothic#normal": return new FontResolverInfo("GenShinGothic#Normal");
 
                 // 源真ゴシック #Medium
                 case "gen shin gothic#medium": return new FontResolverInfo("GenShinGothic#Medium");
 
                 // 源真ゴシック #Heavy
-                case "gen shin gothic#heavy": return new FontResolverInfo("GenShinGothic#Medium");
+                case "gen shin gothic#heavy": return new FontResolverInfo("GenShinGothic#Heavy");
             }
             return info;
         }
