@@ -145,7 +145,7 @@ namespace Tests
             {
                 frm.Show();
                 Helper.Call(frm, "BtnAdd_Click", frm, EventArgs.Empty);
-                Helper.Get<TextBox>(frm, "txtTitle").Text = "太郎の設定";
+                Helper.Get<TextBox>(frm, "txtTitle").Text = "太郎,次郎の設定";
                 Helper.Get<ListView>(frm, "statusView").Items[0].SubItems[1].Text = "太郎";
                 Helper.Call(frm, "BtnSave_Click", frm, EventArgs.Empty);
             }
@@ -153,7 +153,7 @@ namespace Tests
             {
                 frm.Show();
                 var list = Helper.Get<ListView>(frm, "listView");
-                Assert.Equal("太郎の設定", list.Items[0].Text);
+                Assert.Equal("太郎,次郎の設定", list.Items[0].Text);
                 Helper.Call(frm, "InitStatus");
                 Helper.Call(frm, "LoadStatus", (string)list.Items[0].Tag);
                 Assert.Equal("太郎", Helper.Get<ListView>(frm, "statusView").Items[0].SubItems[1].Text);

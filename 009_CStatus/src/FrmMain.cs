@@ -155,12 +155,13 @@ namespace CStatus
 			{
 				if (item != "")
 				{
-					var col = item.Split(',');
+					// The file name follows the last comma, so a title may hold commas.
+					int iComma = item.LastIndexOf(',');
 
 					var newItem = new ListViewItem
 					{
-						Text = col[0],		// タイトル
-						Tag = col[1],		// ファイル名
+						Text = item.Substring(0, iComma),		// タイトル
+						Tag = item.Substring(iComma + 1),		// ファイル名
 					};
 					listView.Items.Add(newItem);
 				}
@@ -306,9 +307,12 @@ namespace CStatus
 			// 保存
 			SaveAction();
 
-			// 位置・サイズ・スプリットの記録
-			ini["frmMain", "Location"] = Location.X + "," + Location.Y;
-			ini["frmMain", "Size"] = this.Size.Width + "," + this.Size.Height;
+			// 位置・サイズ・スプリットの記録 (a minimized window keeps the last ones)
+			if (WindowState != FormWindowState.Minimized)
+			{
+				ini["frmMain", "Location"] = Location.X + "," + Location.Y;
+				ini["frmMain", "Size"] = this.Size.Width + "," + this.Size.Height;
+			}
 			ini["frmMain", "Sprit"] = this.splitContainer.SplitterDistance.ToString();
 		}
 		

@@ -29,11 +29,10 @@ namespace CStatus
 		}
 
 		/// <summary>
-		/// Every box shares this one argument object, so each constructor overwrites the row, field
-		/// name and original value it carries.
+		/// Each box has its own argument object, with the row, field name and original value it
+		/// edits.
 		/// </summary>
-		private static readonly InputEventArgs inputEventArgs = new InputEventArgs();
-		private readonly InputEventArgs args = inputEventArgs;
+		private readonly InputEventArgs args = new InputEventArgs();
 		private bool finished;
 		
 		public ListViewInputBox(ListView parent, ListViewItem item, int subitem_index)
