@@ -31,7 +31,7 @@ namespace Tests
                 Helper.Call(frm, "BtnClose_Click", frm, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            lilac.DbSave(lilac.DbInsert(lilac.DbSelect(), dd));
+            Assert.True(lilac.DbSave(lilac.DbInsert(lilac.DbSelect(), dd)));
             CDeadlineData loaded = new CLilac().DbSelect().Single();
             Assert.True(loaded.IsData);
             Assert.Equal("春の短編", loaded.Name);
@@ -55,6 +55,17 @@ namespace Tests
             Assert.Equal(new[] { "春の短編小説コンテスト", "夏の詩コンテスト" }, all.Select(d => d.Name));
             Assert.Equal(10000, all[0].GoalCount);
             Assert.Equal(1000, all[1].GoalCount);
+        }
+
+        [Fact]
+        public void UnreadableDataFileIsNotOverwritten()
+        {
+            string file = UseDataFile();
+            File.WriteAllText(file, "<root><deadline>");
+            var lilac = new CLilac();
+            Helper.Answer(DialogResult.OK);
+            Assert.False(lilac.DbSave(lilac.DbSelect()));
+            Assert.Equal("<root><deadline>", File.ReadAllText(file));
         }
 
         [Fact]

@@ -145,6 +145,8 @@ namespace StoryDeadline
             int nCount = 1;
             foreach (var item in _dd)
             {
+                // The placeholder of an empty list is no deadline.
+                if (!item.IsData) continue;
                 xmlData += "\t<deadline>" + Environment.NewLine;
                 xmlData += "\t\t<did>" + nCount.ToString() + "</did>" + Environment.NewLine;
                 xmlData += "\t\t<guid>" + item.Guid.ToString() + "</guid>" + Environment.NewLine;
@@ -174,7 +176,7 @@ namespace StoryDeadline
             }
             xmlData += "</root>" + Environment.NewLine;
             // 保存
-            _CDeadline.Save(xmlData);
+            bData = _CDeadline.Save(xmlData);
             return bData;
         }
 
@@ -312,7 +314,9 @@ namespace StoryDeadline
         public XDocument Open()
         {
             // The file is loaded once and the same XDocument is returned until Close clears bOpen.
-            // A failed load leaves xml null, which makes the next call try the file again.
+            // A failed load leaves xml null, which makes the next call try the file again. A file
+            // that is there but can't be read leaves bOpen false too, so Save won't overwrite it;
+            // a missing one is made by the first Save.
             if (bOpen == false || xml == null)
             {
                 bOpen = true;
@@ -324,6 +328,7 @@ namespace StoryDeadline
                 {
                     System.Windows.Forms.MessageBox.Show(e.Message);
                     xml = null;
+                    bOpen = !System.IO.File.Exists(xmlFileName);
                 }
             }
             return xml;
@@ -344,10 +349,11 @@ namespace StoryDeadline
         /// <summary>
         /// ■ＤＢのセーブ
         /// </summary>
-        public void Save(string xmlData)
+        public Boolean Save(string xmlData)
         {
             // The write is skipped only when bOpen is false and xml is null at the same time. xml
-            // starts as an empty XDocument, so saving works even before the first Open.
+            // starts as an empty XDocument, so saving works even before the first Open. Returns
+            // whether the file was written.
             if (bOpen == true || xml != null)
             {
                 try
@@ -356,12 +362,14 @@ namespace StoryDeadline
                     // byte order mark at the start.
                     Encoding enc = Encoding.GetEncoding("UTF-8");
                     System.IO.File.WriteAllText(xmlFileName, xmlData, enc);
+                    return true;
                 }
                 catch (Exception e)
                 {
                     System.Windows.Forms.MessageBox.Show(e.Message);
                 }
             }
+            return false;
         }
     }
 
