@@ -167,13 +167,16 @@ namespace StoryEditorUpdate
             try
             {
                 //サーバーのファイル情報を取得
-                WebClient webClient = new WebClient();
-                Stream stream = webClient.OpenRead(uri);
+                string strVersion;
+                using (WebClient webClient = new WebClient())
+                using (Stream stream = webClient.OpenRead(uri))
+                {
                 Encoding encoding = Encoding.GetEncoding("Shift_JIS");
                 StreamReader streamReader = new StreamReader(stream, encoding);
-                string strVersion = streamReader.ReadToEnd();
+                strVersion = streamReader.ReadToEnd();
                 streamReader.Close();
                 stream.Close();
+                }
 
                 //ローカルのファイル情報を取得
                 string strFileVersion = FileVersionInfo.GetVersionInfo(strFileName).FileVersion;
