@@ -43,7 +43,8 @@ namespace Tests
         [Fact]
         public void FilesInTheFolderAreRegisteredKeptAndPutInTheJumpList()
         {
-            string dir = Helper.TempDir();
+            string dir = Path.Combine(Helper.TempDir(), "my novels");
+            Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "novel.sep"), "");
             Directory.CreateDirectory(Path.Combine(dir, "backup"));
             File.WriteAllText(Path.Combine(dir, "backup", "old.sep"), "");
@@ -57,11 +58,24 @@ namespace Tests
                 // FrmMain_Load also opens each command-line argument, which here are the test runner's.
                 frm.GetType().GetField("_dd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(frm, new StoryLauncher.CLilac().DbSelect());
                 Assert.True((bool)Helper.Call(frm, "AddFileList"));
-                Assert.Equal(new[] { Path.Combine(dir, "novel.sep") }, System.Windows.Shell.JumpList.Applied.JumpItems.Select(j => j.Arguments));
+                Assert.Equal(new[] { "\"" + Path.Combine(dir, "novel.sep") + "\"" }, System.Windows.Shell.JumpList.Applied.JumpItems.Select(j => j.Arguments));
                 Helper.Call(frm, "FrmMain_FormClosing", frm, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
             var saved = new StoryLauncher.CLilac().DbSelect();
             Assert.Equal("novel", saved.Single().Name);
+
+            // A row whose story file is gone is reported when opened.
+            File.Delete(Path.Combine(dir, "novel.sep"));
+            using (var frm = new StoryLauncher.FrmMain())
+            {
+                frm.GetType().GetField("_dd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(frm, saved);
+                Helper.Call(frm, "RefreshEx");
+                var list = Helper.Get<ListView>(frm, "listView");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                list.Items[0].Selected = true;
+                Helper.Answer(DialogResult.OK);
+                Helper.Call(frm, "ListView_DoubleClick", frm, EventArgs.Empty);
+            }
         }
 
         [Fact]

@@ -110,6 +110,7 @@ namespace StoryLauncher
             // Close clears that mark afterwards.
             _CLauncher.Open();
             _CLauncher.Save(xmlData);
+            bRes = true;
             _CLauncher.Close();
 
             return bRes;

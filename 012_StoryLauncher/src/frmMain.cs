@@ -39,8 +39,10 @@ namespace StoryLauncher
             // for it to close.
             if (!Properties.Settings.Default.viewSetting)
             {
-                frmOption dlg = new frmOption();
-                dlg.ShowDialog();
+                using (frmOption dlg = new frmOption())
+                {
+                    dlg.ShowDialog();
+                }
             }
         }
 
@@ -101,7 +103,8 @@ namespace StoryLauncher
                 }
                 if (item.Arguments != "")
                 {
-                    jumpTask.Arguments = item.Arguments;
+                    // Quoted, so a path with spaces comes back as one argument.
+                    jumpTask.Arguments = "\"" + item.Arguments + "\"";
                 }
                 if (item.Description != "")
                 {
@@ -387,7 +390,15 @@ namespace StoryLauncher
                 {
                     if (s.IndexOf("StoryLauncher.vshost.exe") < 0)
                     {
-                        Process.Start(s);
+                        // A file that has gone since the jump list was made is reported.
+                        try
+                        {
+                            Process.Start(s);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(s + Environment.NewLine + ex.Message, "StoryLauncher");
+                        }
                     }
                 }
             }
@@ -453,8 +464,10 @@ namespace StoryLauncher
 
         private void MenuSetting_Click(object sender, EventArgs e)
         {
-            frmOption dlg = new frmOption();
-            dlg.ShowDialog();
+            using (frmOption dlg = new frmOption())
+            {
+                dlg.ShowDialog();
+            }
             FrmAutoTimer();
         }
 
@@ -518,8 +531,16 @@ namespace StoryLauncher
                 if (listView.SelectedItems.Count != 0)
                 {
                     CLauncherData mItem = (CLauncherData)listView.SelectedItems[0].Tag;
-                    // The shell opens the file with its associated application.
-                    System.Diagnostics.Process.Start(mItem.StoryFileName);
+                    // The shell opens the file with its associated application; a file that is
+                    // gone (a grey row) is reported.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(mItem.StoryFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(mItem.StoryFileName + Environment.NewLine + ex.Message, "StoryLauncher");
+                    }
                 }
             }
         }
@@ -552,8 +573,10 @@ namespace StoryLauncher
 
         private void MenuAbout_Click(object sender, EventArgs e)
         {
-            FrmAbout dlg = new FrmAbout();
-            dlg.ShowDialog();
+            using (FrmAbout dlg = new FrmAbout())
+            {
+                dlg.ShowDialog();
+            }
         }
 
         private void MenuRegist_Click(object sender, EventArgs e)
@@ -569,7 +592,7 @@ namespace StoryLauncher
                 }
             }
 
-            frmRegist dlg = new frmRegist();
+            using (frmRegist dlg = new frmRegist())
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 CLauncherData item = dlg.getResult();
@@ -598,7 +621,7 @@ namespace StoryLauncher
                 {
                     // The dialog receives the selected entry object itself, taken from the row's
                     // Tag.
-                    frmRegist dlg = new frmRegist((CLauncherData)listView.SelectedItems[0].Tag);
+                    using (frmRegist dlg = new frmRegist((CLauncherData)listView.SelectedItems[0].Tag))
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
                         CLauncherData item = dlg.getResult();
