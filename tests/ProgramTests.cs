@@ -179,7 +179,59 @@ namespace Tests
             using (var frm = new CBBoard.FrmMain(data))
             {
                 Helper.Call(frm, "FrmMain_Load", frm, EventArgs.Empty);
-                Assert.Single(Helper.Get<ListView>(frm, "listBoard").Items);
+                var board = Helper.Get<ListView>(frm, "listBoard");
+                Assert.Single(board.Items);
+                // The post being edited is the one updated, though an earlier one is deleted meanwhile.
+                Helper.Get<ComboBox>(frm, "cbName").Text = "花子";
+                Helper.Get<TextBox>(frm, "txtBody").Text = "やあ";
+                Helper.Call(frm, "BtnSave_Click", frm, EventArgs.Empty);
+                Assert.NotEqual(IntPtr.Zero, board.Handle);
+                board.Items[1].Selected = true;
+                Helper.Call(frm, "BtnView_Click", frm, EventArgs.Empty);
+                board.Items[1].Selected = false;
+                board.Items[0].Selected = true;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "BtnDelete_Click", frm, EventArgs.Empty);
+                Helper.Get<TextBox>(frm, "txtBody").Text = "またね";
+                Helper.Call(frm, "BtnUpdate_Click", frm, EventArgs.Empty);
+                Assert.Equal(new[] { "花子/またね" }, board.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
+        public void MemberEditedWhileAnotherIsDeletedIsSavedAndTheLastOneCanBeDeleted()
+        {
+            string dir = Helper.TempDir();
+            string xml = Path.Combine(dir, "story.xml");
+            File.WriteAllText(xml, "<root />");
+            using (var frm = new CBBoard.FrmMember(xml))
+            {
+                Helper.Call(frm, "FrmMember_Load", frm, EventArgs.Empty);
+                var list = Helper.Get<ListView>(frm, "listMember");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                foreach (string name in new[] { "太郎", "花子" })
+                {
+                    Helper.Call(frm, "BtnAdd_Click", frm, EventArgs.Empty);
+                    Helper.Get<TextBox>(frm, "txtName").Text = name;
+                    Helper.Call(frm, "BtnNewSave_Click", frm, EventArgs.Empty);
+                }
+                list.Items[1].Selected = true;
+                Helper.Call(frm, "BtnView_Click", frm, EventArgs.Empty);
+                list.Items[1].Selected = false;
+                list.Items[0].Selected = true;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "BtnDelete_Click", frm, EventArgs.Empty);
+                Helper.Get<TextBox>(frm, "txtName").Text = "花子さん";
+                Helper.Call(frm, "BtnSave_Click", frm, EventArgs.Empty);
+                Assert.Equal(new[] { "花子さん" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                list.Items[0].Selected = true;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "BtnDelete_Click", frm, EventArgs.Empty);
+            }
+            using (var frm = new CBBoard.FrmMember(xml))
+            {
+                Helper.Call(frm, "FrmMember_Load", frm, EventArgs.Empty);
+                Assert.Empty(Helper.Get<ListView>(frm, "listMember").Items);
             }
         }
 

@@ -347,14 +347,17 @@ namespace CBBoard
         {
             try
             {
-                // lblIndex holds the list index recorded by BtnView_Click or BtnAsAdd_Click. A new
-                // item replaces the old one at that position instead of the old one being edited
-                // in place.
-                int intIndex = int.Parse(lblIndex.Text);
+                // lblIndex.Tag holds the list item recorded by BtnView_Click or BtnAsAdd_Click, and
+                // its position now is looked up, so deleting an earlier post does not move the
+                // target. A new item replaces the old one at that position instead of the old one
+                // being edited in place.
+                int intIndex = listBoard.Items.IndexOf(lblIndex.Tag as ListViewItem);
                 ListViewItem objItem = new ListViewItem();
                 objItem.Tag = mBody;
                 objItem.Text = $"{mBody.Member.Name}/{mBody.Body}";
                 listBoard.Items[intIndex] = objItem;
+                lblIndex.Text = intIndex.ToString();
+                lblIndex.Tag = objItem;
             }
             catch
             {
@@ -404,12 +407,11 @@ namespace CBBoard
         private String StringReplace(String strData, String strPattern, String strReplace)
         {
             // The pattern is a regex matched case-insensitively, so "%NO%" in a template matches
-            // "%no%". A null value leaves the placeholder untouched. The value goes through Regex
-            // substitution syntax, so sequences such as "$0" in it are expanded rather than copied
-            // as written.
+            // "%no%". A null value leaves the placeholder untouched. Each "$" in the value is
+            // doubled, so the value is copied as written rather than read as substitution syntax.
             if (strReplace != null)
             {
-                return Regex.Replace(strData, strPattern, strReplace, RegexOptions.IgnoreCase);
+                return Regex.Replace(strData, strPattern, strReplace.Replace("$", "$$"), RegexOptions.IgnoreCase);
             }
             return strData;
         }

@@ -179,23 +179,21 @@ namespace CBBoard {
                 members[count] = li.Tag as CBoardeMember;
                 count++;
             }
-            // An empty list writes nothing, so the .bbm file on disk is left as it was.
-            if (count >= 1) {
-                string json =
-                     Newtonsoft.Json.JsonConvert.SerializeObject(members);
-                // フルファイル名
-                string strLoadFileName
-                    = this.strNovelFileName;
+            // An empty list is written too, so a deleted last member does not come back.
+            string json =
+                 Newtonsoft.Json.JsonConvert.SerializeObject(members);
+            // フルファイル名
+            string strLoadFileName
+                = this.strNovelFileName;
 
-                //　ファイル名取得
-                string strChildFileName = Path.GetDirectoryName(strLoadFileName)
-                    + "\\" + Path.GetFileNameWithoutExtension(strLoadFileName)
-                    + ".bbm";
-                // Passing false overwrites the file, so it always holds exactly the current list.
-                StreamWriter sw = new StreamWriter(strChildFileName, false, Encoding.UTF8);
-                sw.WriteLine(json);
-                sw.Close();
-            }
+            //　ファイル名取得
+            string strChildFileName = Path.GetDirectoryName(strLoadFileName)
+                + "\\" + Path.GetFileNameWithoutExtension(strLoadFileName)
+                + ".bbm";
+            // Passing false overwrites the file, so it always holds exactly the current list.
+            StreamWriter sw = new StreamWriter(strChildFileName, false, Encoding.UTF8);
+            sw.WriteLine(json);
+            sw.Close();
         }
 
         /// <summary>
@@ -312,8 +310,10 @@ namespace CBBoard {
                 this.lblIndex.Text = li.Index.ToString();
                 this.btnNewSave.Enabled = true;
                 this.btnSave.Enabled = true;
-                // Any exception in building, adding or saving is swallowed, with no message shown.
+                // A failed write is shown; any other exception in building or adding is swallowed.
                 this.SaveMember();
+            } catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+                MessageBox.Show(ex.Message, "掲示板管理プラグイン");
             } catch {
             }
         }
@@ -330,9 +330,11 @@ namespace CBBoard {
             };
 
             try {
-                // After FrmClear the index is "-1", so the indexer throws, the catch swallows it,
-                // and nothing is changed or saved.
-                int index = int.Parse(this.lblIndex.Text);
+                // The row recorded in lblIndex.Tag is looked up where it is now, so deleting an
+                // earlier row does not move the target. After FrmClear, or once that row is
+                // deleted, the index is -1, so the indexer throws, the catch swallows it, and
+                // nothing is changed or saved.
+                int index = this.listMember.Items.IndexOf(this.lblIndex.Tag as ListViewItem);
                 ListViewItem lvi = new ListViewItem {
                     Tag = newMember,
                     Text = newMember.Name
@@ -340,7 +342,12 @@ namespace CBBoard {
                 // Puts a new item in place of the row at that index, for example index 2 replaces
                 // the third row, and keeps that row's position in the saved order.
                 this.listMember.Items[index] = lvi;
+                this.lblIndex.Tag = lvi;
+                this.lblIndex.Text = index.ToString();
                 this.SaveMember();
+            } catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+                // A failed write is shown, so the user knows the edit was not stored.
+                MessageBox.Show(ex.Message, "掲示板管理プラグイン");
             } catch {
             }
         }
