@@ -274,6 +274,40 @@ namespace Tests
         }
 
         [Fact]
+        public void TemplateWhoseFileIsGoneLeavesTheListOnViewAndDelete()
+        {
+            string dir = Helper.TempDir();
+            string xml = Path.Combine(dir, "story.xml");
+            File.WriteAllText(xml, "<root />");
+            Directory.CreateDirectory(Path.Combine(dir, "template"));
+            foreach (string name in new[] { "a", "b" })
+                File.WriteAllText(Path.Combine(dir, "template", name + ".tmp"), "{\"Mode\":1,\"Name\":\"" + name + "\",\"Header\":\"\",\"Body\":\"\",\"Footer\":\"\"}");
+            using (var frm = new CBBoard.FrmTemplate(xml))
+            {
+                Helper.Call(frm, "FrmTemplate_Load", frm, EventArgs.Empty);
+                var list = Helper.Get<ListView>(frm, "listLocal");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                foreach (string name in new[] { "a", "b" }) File.Delete(Path.Combine(dir, "template", name + ".tmp"));
+                list.Items[0].Selected = true;
+                Helper.Call(frm, "ViewTemplate", list);
+                Assert.Empty(list.Items);
+            }
+            File.WriteAllText(Path.Combine(dir, "template", "c.tmp"), "{\"Mode\":1,\"Name\":\"c\"}");
+            using (var frm = new CBBoard.FrmTemplate(xml))
+            {
+                Helper.Call(frm, "FrmTemplate_Load", frm, EventArgs.Empty);
+                var list = Helper.Get<ListView>(frm, "listLocal");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                File.WriteAllText(Path.Combine(dir, "template", "c.tmp"), "{");
+                list.Items[0].Selected = true;
+                Helper.Answer(DialogResult.Yes);
+                Helper.Call(frm, "DeleteTemplate", list);
+                Assert.Empty(list.Items);
+                Assert.False(File.Exists(Path.Combine(dir, "template", "c.tmp")));
+            }
+        }
+
+        [Fact]
         public void BrokenPostFileGivesAnEmptyBoard()
         {
             string dir = Helper.TempDir();

@@ -328,9 +328,16 @@ namespace CBBoard
                 ListViewItem item = list.SelectedItems[0];
 
                 // Tag holds the full path of the .tmp file, set when the list was filled; a file
-                // removed since the last reload makes loadJson return null here.
+                // removed since the last reload makes loadJson return null here, and the lists are
+                // filled again.
                 _strFileName = item.Tag as string;
                 CBoardeTemplate CBoardTemplate = loadJson(_strFileName);
+                // A file gone or spoilt since the lists were filled: they are filled again.
+                if (CBoardTemplate == null)
+                {
+                    loadTemplate();
+                    return;
+                }
 
                 //テンプレート入力窓を表示
                 gbTemplate.Enabled = true;
@@ -409,7 +416,8 @@ namespace CBBoard
                 CBoardeTemplate CBoardTemplate = loadJson(val);
 
                 //確認メッセージ
-                string strQuestion = "『" + CBoardTemplate.Name + "』を削除しますか？";
+                // A file gone or spoilt since the lists were filled is named by its file name.
+                string strQuestion = "『" + (CBoardTemplate?.Name ?? Path.GetFileNameWithoutExtension(val)) + "』を削除しますか？";
                 // _bMode here only changes the wording of the confirmation; the file removed is
                 // always the selected item's path.
                 if (_bMode == 0)

@@ -173,7 +173,13 @@ namespace CBBoard
 				ListViewItem oItem = list.SelectedItems[0];
 				// Kept so that the update button overwrites this same file.
 				this._strFileName = (oItem.Tag as string)!;
-				var oTemplate = LoadJson(_strFileName)!;
+				var oTemplate = LoadJson(_strFileName);
+				// A file gone or spoilt since the lists were filled: they are filled again.
+				if (oTemplate == null)
+				{
+					LoadTemplate();
+					return;
+				}
 				gbTemplate.Enabled = true;
 
 				this.txtHeader.Text = oTemplate.Header;
@@ -207,7 +213,8 @@ namespace CBBoard
 
                 // The prompt names the template and adds a global or per-novel prefix from _bMode,
                 // which the delete handlers set just before this call.
-                string strMes = "『" + temp.Name + "』を削除しますか？";
+                // A file gone or spoilt since the lists were filled is named by its file name.
+                string strMes = "『" + (temp?.Name ?? Path.GetFileNameWithoutExtension(fileName)) + "』を削除しますか？";
                 if (_bMode == 0)
 				{
 					strMes = "全体設定の" + Environment.NewLine + strMes;
