@@ -124,6 +124,13 @@ namespace Tests
                 frm.GetType().GetField("m_saveFileName", flags).SetValue(frm, file);
                 frm.GetType().GetMethod("ActionSave", flags, null, new[] { typeof(bool) }, null).Invoke(frm, new object[] { false });
                 Assert.Contains("新規作成", File.ReadAllText(file, System.Text.Encoding.GetEncoding("shift_jis")));
+
+                // New after a save that fails keeps the project and says why.
+                Helper.Call(frm, "MenuSceneAdd_Click", frm, EventArgs.Empty);
+                frm.GetType().GetField("m_saveFileName", flags).SetValue(frm, Path.Combine(file + ".none", "教室.svp"));
+                Helper.Answer(DialogResult.Yes, DialogResult.OK);
+                Helper.Call(frm, "MenuFileNew_Click", frm, EventArgs.Empty);
+                Assert.Equal(2, Helper.Get<TreeView>(frm, "treeView").Nodes.Count);
             }
         }
 

@@ -148,7 +148,8 @@ namespace StoryVideo
         /// </summary>
         private string actionFileSelect(string strBaseFile, string strBasePath)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
+            {
 
             openFileDialog1.FileName = strBaseFile;
             openFileDialog1.InitialDirectory = strBasePath;
@@ -174,6 +175,7 @@ namespace StoryVideo
             }
 
             return strPash;
+            }
         }
 
 
@@ -293,9 +295,10 @@ namespace StoryVideo
         /// <param name="e">イベント</param>
         private void btnAbout_Click(object sender, EventArgs e)
         {
-            frmAbout f = new frmAbout();
-
-            f.ShowDialog();
+            using (frmAbout f = new frmAbout())
+            {
+                f.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -353,8 +356,10 @@ namespace StoryVideo
                 strFolder = CCodePack.myDocumentsPath;
             }
 
-            this.txtVoicevoxPash.Text = actionFileSelect(
-                strNameFile, strFolder);
+            // A cancelled dialog gives "", which leaves the path as it was.
+            string strPash = actionFileSelect(strNameFile, strFolder);
+            if (strPash != "")
+                this.txtVoicevoxPash.Text = strPash;
         }
 
         /// <summary>
@@ -374,8 +379,10 @@ namespace StoryVideo
                 strFolder = CCodePack.myDocumentsPath;
             }
 
-            this.txtVoicevoxServerPash.Text = actionFileSelect(
-                strNameFile, strFolder);
+            // A cancelled dialog gives "", which leaves the path as it was.
+            string strPash = actionFileSelect(strNameFile, strFolder);
+            if (strPash != "")
+                this.txtVoicevoxServerPash.Text = strPash;
         }
 
         /// <summary>
@@ -395,7 +402,10 @@ namespace StoryVideo
                 strFolder = CCodePack.myDocumentsPath;
             }
 
-            this.txtImage.Text = actionFileSelect(strNameFile, strFolder);
+            // A cancelled dialog gives "", which leaves the path as it was.
+            string strPash = actionFileSelect(strNameFile, strFolder);
+            if (strPash != "")
+                this.txtImage.Text = strPash;
         }
 
         /// <summary>
@@ -413,7 +423,10 @@ namespace StoryVideo
                 strFolder = CCodePack.myDocumentsPath;
             }
 
-            this.txtVideo.Text = actionFileSelect(strNameFile, strFolder);
+            // A cancelled dialog gives "", which leaves the path as it was.
+            string strPash = actionFileSelect(strNameFile, strFolder);
+            if (strPash != "")
+                this.txtVideo.Text = strPash;
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace StoryVideo
         /// </summary>
         private string ActionFileSelect(string strBaseFile,string strBasePath)
         {
-            OpenFileDialog ofd = new OpenFileDialog
+            using (OpenFileDialog ofd = new OpenFileDialog
             {
                 FileName = strBaseFile,
                 InitialDirectory = strBasePath,
@@ -125,13 +125,15 @@ namespace StoryVideo
                 RestoreDirectory = true,
                 CheckFileExists = true,
                 CheckPathExists = true,
-            };
+            })
+            {
             string rtn = "";
             if(ofd.ShowDialog()== DialogResult.OK)
             {
                 rtn = ofd.FileName;
             }
             return rtn;
+            }
         }
         #endregion
 
@@ -201,9 +203,11 @@ namespace StoryVideo
 
         private void BtnAbout_Click(object sender, EventArgs e)
         {
-            FrmAbout frm = new FrmAbout();
-            // Shown modally, so this dialog is blocked until the about window closes.
-            frm.ShowDialog();
+            using (FrmAbout frm = new FrmAbout())
+            {
+                // Shown modally, so this dialog is blocked until the about window closes.
+                frm.ShowDialog();
+            }
         }
         private void LinkStoryEditor_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

@@ -721,20 +721,23 @@ namespace StoryVideo
                     string jsonText = JsonConvert.SerializeObject(this.m_saveData);
 
                     //■ファイルの保存
-                    StreamWriter SW = new StreamWriter(this.m_saveFileName, false, Encoding.GetEncoding("shift_jis"));
-                    SW.Write(jsonText);
-                    SW.Close();
+                    using (StreamWriter SW = new StreamWriter(this.m_saveFileName, false, Encoding.GetEncoding("shift_jis")))
+                    {
+                        SW.Write(jsonText);
+                    }
 
                     this.isSave = false;
                     this.m_saveFolder = CCorePack.GetFilePath(m_saveFileName) + "\\";
 
                     this.ActionTitle();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Any write or serialization error leaves the project marked unsaved so the
-                    // close prompt still warns.
+                    // Any write or serialization error is shown and leaves the project marked
+                    // unsaved so the close prompt still warns; the caller is told it was not saved.
                     this.isSave = true;
+                    MessageBox.Show(ex.Message, "StoryVideo");
+                    return false;
                 }
 
             }
@@ -805,6 +808,8 @@ namespace StoryVideo
         /// </summary>
         private void ActionOpen()
         {
+            string strFileName = this.m_saveFileName;
+            string strFolder = this.m_saveFolder;
             if (ActionOpenFile())
             {
                 //■ファイルの読み込み
@@ -817,8 +822,26 @@ namespace StoryVideo
                 tmpFS.Close();
 
                 //■データ復帰
+                // The file is read before the tree is cleared: one that holds no project leaves
+                // the open project, its file name and folder as they were.
+                CDialogue[] mDatas;
+                try
+                {
+                    mDatas = JsonConvert.DeserializeObject<CDialogue[]>(strJson);
+                }
+                catch
+                {
+                    mDatas = null;
+                }
+                if (mDatas == null)
+                {
+                    MessageBox.Show("【" + this.m_saveFileName + "】" + Environment.NewLine + "プロジェクトファイルではありません。", "StoryVideo");
+                    this.m_saveFileName = strFileName;
+                    this.m_saveFolder = strFolder;
+                    this.ActionTitle();
+                    return;
+                }
                 ClearData();
-                var mDatas = JsonConvert.DeserializeObject<CDialogue[]>(strJson);
                 foreach (CDialogue mData in mDatas)
                 {
                     var node = MkNode(mData);
@@ -1425,13 +1448,14 @@ namespace StoryVideo
         /// </summary>
         private void MenuFileNew_Click(object sender, EventArgs e)
         {
-            ActionSave();
+            // A save that is cancelled or fails keeps the project.
+            if (!ActionSave(true)) return;
             NewData();
         }
 
         private void MenuFileOpen_Click(object sender, EventArgs e)
         {
-            ActionSave();
+            if (!ActionSave(true)) return;
             ActionOpen();
         }
 
@@ -1444,28 +1468,36 @@ namespace StoryVideo
         }
 
         /// <summary>
-        /// Clearing the stored name and folder forces ActionSave to ask for a new file; afterwards
-        /// the previous name, title and folder are put back when they were set before.
+        /// Clearing the stored name and folder forces ActionSave to ask for a new file, and it
+        /// writes even with no unsaved changes; when the file dialog is cancelled the previous
+        /// name, title, folder and unsaved state are put back when they were set before.
         /// </summary>
         private void MenuFileAsSave_Click(object sender, EventArgs e)
         {
             string strFileName = this.m_saveFileName;
             string strFolder = this.m_saveFolder;
+            bool isSaveBefore = this.isSave;
 
             this.m_saveFileName = "";
             this.m_saveFolder = "";
+            this.isSave = true;
 
             ActionSave(false);
 
-            if (strFileName != "")
+            if (this.m_saveFileName == "")
             {
-                this.m_saveFileName = strFileName;
-                this.ActionTitle();
-            }
+                this.isSave = isSaveBefore;
 
-            if (strFolder != "")
-            {
-                this.m_saveFolder = strFolder;
+                if (strFileName != "")
+                {
+                    this.m_saveFileName = strFileName;
+                    this.ActionTitle();
+                }
+
+                if (strFolder != "")
+                {
+                    this.m_saveFolder = strFolder;
+                }
             }
         }
 
@@ -1526,9 +1558,14 @@ namespace StoryVideo
                             // new file is kept only after Confirm.
                             this.txtVoiceFIleName.Text = strFileName;
                         }
+                        else
+                        {
+                            MessageBox.Show("音声の生成に失敗しました。", "StoryVideo");
+                        }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "StoryVideo");
                     }
                 }
             }
