@@ -462,7 +462,7 @@ namespace StoryVideo
             String[] versions = strResult.Split('.');
             // The version must have exactly three numeric parts. Anything else, such as a suffix
             // part, counts as unusable.
-            if (versions.Length == 3)
+            if (versions.Length == 3 && Array.TrueForAll(versions, v => int.TryParse(v, out _)))
             {
                 // Accepted versions are 0.11.3 and later within 0.x, plus every major version of 1
                 // or more. Examples: 0.11.2 is rejected, while 0.11.3, 0.12.0 and 1.0.0 are
@@ -914,9 +914,10 @@ namespace StoryVideo
                     // The project is written as Shift_JIS, and actionOpen reads it with the same
                     // encoding. Both sides must change together, or Japanese text in scene names
                     // and dialogue will not survive a round trip.
-                    System.IO.StreamWriter writer1 = new StreamWriter(@m_saveFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
-                    writer1.Write(strJson);
-                    writer1.Close();
+                    using (System.IO.StreamWriter writer1 = new StreamWriter(@m_saveFileName, false, System.Text.Encoding.GetEncoding("shift_jis")))
+                    {
+                        writer1.Write(strJson);
+                    }
 
                     // 保存状態のキープ
                     isSave = false;
@@ -928,14 +929,16 @@ namespace StoryVideo
                     actionTitle();
 
                 }
-                catch
+                catch (Exception ex)
                 {
                     // 保存失敗のため保存状態を戻す。
                     isSave = true;
+                    MessageBox.Show(ex.Message, "StoryVideo");
+                    return false;
                 }
             }
-            // true is also returned when there was nothing to save, and when the write itself
-            // failed. Only a cancelled file dialog returns false.
+            // true is also returned when there was nothing to save. A cancelled file dialog or a
+            // failed write returns false.
             return true;
             
         }
@@ -1025,6 +1028,8 @@ namespace StoryVideo
         /// </summary>
         void actionOpen()
         {
+            string strCurrentFileName = m_saveFileName;
+            string strCurrentFilePath = m_saveFolder;
             if (actionOpenFile() == true)
             {
 
@@ -1039,11 +1044,30 @@ namespace StoryVideo
                 sr.Close();
                 fs.Close();
 
+                // データ表示
+                // The file is read before the tree is cleared: one that holds no project leaves
+                // the open project, its file name and folder as they were.
+                CDialogue[] mData;
+                try
+                {
+                    mData = JsonConvert.DeserializeObject<CDialogue[]>(strJson);
+                }
+                catch
+                {
+                    mData = null;
+                }
+                if (mData == null)
+                {
+                    MessageBox.Show("【" + m_saveFileName + "】" + Environment.NewLine + "プロジェクトファイルではありません。", "StoryVideo");
+                    m_saveFileName = strCurrentFileName;
+                    m_saveFolder = strCurrentFilePath;
+                    actionTitle();
+                    return;
+                }
+
                 // クリア
                 clearData();
 
-                // データ表示
-                CDialogue[] mData = JsonConvert.DeserializeObject<CDialogue[]>(strJson);
                 foreach (CDialogue m in mData)
                 {
                     TreeNode node = mkNode(m);
@@ -1799,8 +1823,8 @@ namespace StoryVideo
         /// <param name="e"></param>
         private void menuFileNew_Click(object sender, EventArgs e)
         {
-            // データの保存
-            actionSave();
+            // データの保存 (cancelled or failed: the project is kept)
+            if (!actionSave(true)) return;
 
             // 新規データ作成
             newData();
@@ -1813,8 +1837,8 @@ namespace StoryVideo
         /// <param name="e"></param>
         private void menuFileOpen_Click(object sender, EventArgs e)
         {
-            // データの保存
-            actionSave();
+            // データの保存 (cancelled or failed: the project is kept)
+            if (!actionSave(true)) return;
 
             actionOpen();
         }
@@ -1840,23 +1864,29 @@ namespace StoryVideo
             // 一度、ファイル保存情報を初期化する。
             string strCurrentFileName = m_saveFileName;
             string strCurrentFilePath = m_saveFolder;
+            bool isSaveBefore = isSave;
 
             // The name and folder are blanked so that actionSave is forced through the Save As
-            // dialog.
+            // dialog, and it writes even with no unsaved changes.
             m_saveFileName = "";
             m_saveFolder = "";
+            isSave = true;
 
             actionSave(false);      // メッセージ表示は不要
 
-            // 先の保存情報を戻す（一部取消時に、対応するために）
-            if (strCurrentFileName != "")
+            // 先の保存情報を戻す（取消時に、対応するために）
+            if (m_saveFileName == "")
             {
-                m_saveFileName = strCurrentFileName;
-                actionTitle();
-            }
-            if (strCurrentFilePath != "")
-            {
-                m_saveFolder = strCurrentFilePath;
+                isSave = isSaveBefore;
+                if (strCurrentFileName != "")
+                {
+                    m_saveFileName = strCurrentFileName;
+                    actionTitle();
+                }
+                if (strCurrentFilePath != "")
+                {
+                    m_saveFolder = strCurrentFilePath;
+                }
             }
 
             
@@ -1936,10 +1966,15 @@ namespace StoryVideo
                             // ボイスファイルにダイレクト保存
                             txtVoiceFIleName.Text = strFileName;
                         }
+                        else
+                        {
+                            MessageBox.Show("音声の生成に失敗しました。", "StoryVideo");
+                        }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "StoryVideo");
                     }                   
                 }
             }

@@ -366,7 +366,8 @@ namespace StoryVideo
             }
 
             string[] strVersions = strVersion.Split('.');
-            if (strVersions.Length != 3)
+            // Three numeric parts, or the engine counts as unusable (a part such as "0-rc" too).
+            if (strVersions.Length != 3 || !Array.TrueForAll(strVersions, v => int.TryParse(v, out _)))
             {
                 return false;
             }
