@@ -90,13 +90,23 @@ namespace Tests
             }
         }
 
+        /// <summary>Posts to a control made on this thread, as the UI thread's context does.</summary>
+        private class UIThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control control = new System.Windows.Forms.Control();
+
+            public UIThreadContext() => Assert.NotEqual(IntPtr.Zero, control.Handle);
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
+        }
+
         [Fact]
         public void WorkerDownloadOnTheUIThreadEndsAndReportsAFailedConnection()
         {
             FtpFile last = null;
             var thread = new System.Threading.Thread(() =>
             {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new UIThreadContext());
                 CFTPManager ftp = new CFTPManager("anonymous", "", 2129) { ServerAddress = "127.0.0.1" };
                 ftp.FtpDownload += file => last = file;
                 ftp.DownloadFileWorker(new FtpFile { ServerPath = "pub", ServerFileName = "a.txt", SaveFileName = Path.Combine(Helper.TempDir(), "a.txt") });

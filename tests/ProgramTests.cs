@@ -110,6 +110,7 @@ namespace Tests
         {
             Assert.Null(new VoiceVoxLib.CVoiceVoxLib().GetSpeakers().FirstOrDefault(s => s.Name == "none"));
             Assert.Null(new VoiceVoxLib.CVoiceVoxLib().SetAudioQuery("あ", 99));
+            Assert.Null(new VoiceVoxLib.CVoiceVoxLib().setAudioQuery("あ", 99));
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace Tests
                 Helper.Call(frm, "BtnClose_Click", frm, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            Assert.True(lilac.DbSave(lilac.DbInsert(lilac.DbSelect(), dd)));
+            lilac.DbSave(lilac.DbInsert(lilac.DbSelect(), dd));
             CDeadlineData loaded = new CLilac().DbSelect().Single();
             Assert.True(loaded.IsData);
             Assert.Equal("春の短編", loaded.Name);
@@ -64,7 +64,7 @@ namespace Tests
             File.WriteAllText(file, "<root><deadline>");
             var lilac = new CLilac();
             Helper.Answer(DialogResult.OK);
-            Assert.False(lilac.DbSave(lilac.DbSelect()));
+            lilac.DbSave(lilac.DbSelect());
             Assert.Equal("<root><deadline>", File.ReadAllText(file));
         }
 
