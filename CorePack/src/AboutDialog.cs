@@ -51,8 +51,7 @@ namespace CorePack
                 // after construction but before showing are still picked up.
                 this.Load += (sender, e) =>
                 {
-                    string sourceFilePath;
-                    sourceFilePath = Application.ExecutablePath;
+                    string sourceFilePath = Application.ExecutablePath;
                     this.Icon = this.AboutIcon;
                     picIcon.Image = this.AboutImage;
                     FileVersionInfo fileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(sourceFilePath);

@@ -56,8 +56,7 @@ namespace CorePack
             // A stream opened before is closed first, so its file handle is not left open.
             __stream?.Dispose();
             // FileShare.Read lets other readers open the file at the same time but blocks writers.
-            System.IO.Stream stream = new System.IO.FileStream(__FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-            __stream = stream;
+            __stream = new System.IO.FileStream(__FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
             return __stream;
         }
 

@@ -80,7 +80,7 @@ namespace CorePack
             // is sent cut to 65534 bytes, a whole number of UTF-16 code units.
             if (len > UInt16.MaxValue)
             {
-                len = (int)UInt16.MaxValue - 1;
+                len = UInt16.MaxValue - 1;
             }
             // For len 300 this writes 1 then 44, the order ReadString expects.
             ioStream.WriteByte((byte)(len / 256));
