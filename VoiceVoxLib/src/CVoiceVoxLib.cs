@@ -78,24 +78,24 @@ namespace VoiceVoxLib
                 // '?' and each later one adds '&', so {text=a, speaker=1} gives ?text=a&speaker=1.
                 // Keys and values are copied as they are, so callers escape them first, as
                 // SetAudioQuery does for the text.
-                string strTmp = "";
-                foreach (CParameter local in parameters)
+                string strQuery = "";
+                foreach (CParameter parameter in parameters)
                 {
                     // Null entries are skipped, so an array holding only nulls leaves the URL
                     // without any query.
-                    if (local != null)
+                    if (parameter != null)
                     {
-                        if (strTmp == "")
+                        if (strQuery == "")
                         {
-                            strTmp = "?" + local.Key + "=" + local.Value;
+                            strQuery = "?" + parameter.Key + "=" + parameter.Value;
                         }
                         else
                         {
-                            strTmp = strTmp + "&" + local.Key + "=" + local.Value;
+                            strQuery = strQuery + "&" + parameter.Key + "=" + parameter.Value;
                         }
                     }
                 }
-                requestUrl += strTmp;
+                requestUrl += strQuery;
             }
 
             // Http要求生成
@@ -109,8 +109,7 @@ namespace VoiceVoxLib
             if (strJson != "")
             {
                 // コンテンツをPOST
-                var Content = new StringContent(strJson, System.Text.Encoding.UTF8, "application/json");
-                request.Content = Content;
+                request.Content = new StringContent(strJson, System.Text.Encoding.UTF8, "application/json");
                 bBinary = true;
             }
 
