@@ -44,11 +44,11 @@ namespace CText
         {
             using (frmMain mFrm = new frmMain(mPluginData))
             {
-            DialogResult strResult = mFrm.ShowDialog();
+            DialogResult mDialogResult = mFrm.ShowDialog();
             CStoryEditorPlugin2 mResult = mFrm.getPluginData();
             // The result is set only after ShowDialog returns, so the editor receives both the
             // edited data and how the dialog was closed.
-            mResult.Result = strResult;
+            mResult.Result = mDialogResult;
             return mResult;
             }
         }

@@ -380,36 +380,36 @@ namespace CText
 
 		private void btnFileName_Click(object sender, System.EventArgs e)
 		{
-			var sDlgRead = new SaveFileDialog();
+			var sDlgSave = new SaveFileDialog();
 
-			sDlgRead.FileName = pData.StrNodeTitle+".txt";
+			sDlgSave.FileName = pData.StrNodeTitle+".txt";
 			if(this.txtFileName.Text != "")
 			{
 				// The text box may hold a folder or a full file path.
 				if(Directory.Exists(this.txtFileName.Text))
 				{
-					sDlgRead.InitialDirectory = this.txtFileName.Text;
+					sDlgSave.InitialDirectory = this.txtFileName.Text;
 				}
 				else
 				{
-					sDlgRead.InitialDirectory = Path.GetDirectoryName(this.txtFileName.Text);
+					sDlgSave.InitialDirectory = Path.GetDirectoryName(this.txtFileName.Text);
 				}
 			}
 			else
 			{
 				// With no file chosen yet, the dialog opens in the story XML file's folder.
-				sDlgRead.InitialDirectory = Path.GetDirectoryName(this.pData.StrXmlFileName);
+				sDlgSave.InitialDirectory = Path.GetDirectoryName(this.pData.StrXmlFileName);
 			}
-			sDlgRead.Filter = "TXTファイル(*.txt)|*.txt|HTMLファイル(*.html;*.htm)|*.html;*.htm|すべてのファイル(*.*)|*.*";
-			sDlgRead.FilterIndex = 1;
-			sDlgRead.Title = "保存先のファイルを選択してください";
-			sDlgRead.RestoreDirectory = true;
-			sDlgRead.OverwritePrompt = true;
-			sDlgRead.CheckPathExists = true;
+			sDlgSave.Filter = "TXTファイル(*.txt)|*.txt|HTMLファイル(*.html;*.htm)|*.html;*.htm|すべてのファイル(*.*)|*.*";
+			sDlgSave.FilterIndex = 1;
+			sDlgSave.Title = "保存先のファイルを選択してください";
+			sDlgSave.RestoreDirectory = true;
+			sDlgSave.OverwritePrompt = true;
+			sDlgSave.CheckPathExists = true;
 
-			if (sDlgRead.ShowDialog() == DialogResult.OK)
+			if (sDlgSave.ShowDialog() == DialogResult.OK)
 			{
-				this.txtFileName.Text = sDlgRead.FileName;
+				this.txtFileName.Text = sDlgSave.FileName;
 			}
 		}
 

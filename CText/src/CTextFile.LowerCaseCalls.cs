@@ -44,17 +44,12 @@ return new PluginLibrary.CPluginLibrary().GetMenu("テキスト出力", "テキ�
 /// it, so the host can tell a cancel apart.
 /// </summary>
 public CStoryEditorPlugin2 run(CStoryEditorPlugin2 mPluginData) {
-frmMain mFrm;
-DialogResult mCancel;
-CStoryEditorPlugin2 mData;
-{
-mFrm = new frmMain(mPluginData);
-mCancel = mFrm.ShowDialog();
+frmMain mFrm = new frmMain(mPluginData);
+DialogResult mDialogResult = mFrm.ShowDialog();
 // This is read only after ShowDialog returns, so it reflects whatever the dialog changed.
-mData = mFrm.getPluginData();
-mData.Result = mCancel;
+CStoryEditorPlugin2 mData = mFrm.getPluginData();
+mData.Result = mDialogResult;
 return mData;
-} //-- CTextFile.Run -_--
 }
 }
 } //-- ns --
