@@ -62,9 +62,9 @@ namespace CVideo
         /// <returns></returns>
         public ToolStripMenuItem ConfigMenu(string strDllFileName)
         {
-            CPluginLibrary objCImportTextNovel = new CPluginLibrary();
+            CPluginLibrary objCPluginLibrary = new CPluginLibrary();
             // Returns the same item as Menu, built from the same title, text, DLL name and icon.
-            return objCImportTextNovel.GetMenu("StoryVide連携", "StoryVide連携", strDllFileName, "cvideo.png");
+            return objCPluginLibrary.GetMenu("StoryVide連携", "StoryVide連携", strDllFileName, "cvideo.png");
         }
 
         /// <summary>初期化</summary>
@@ -81,8 +81,8 @@ namespace CVideo
         /// <returns></returns>
         public ToolStripMenuItem Menu(string strDllFileName)
         {
-            CPluginLibrary objCImportTextNovel = new CPluginLibrary();
-            return objCImportTextNovel.GetMenu("StoryVide連携", "StoryVide連携", strDllFileName, "cvideo.png");
+            CPluginLibrary objCPluginLibrary = new CPluginLibrary();
+            return objCPluginLibrary.GetMenu("StoryVide連携", "StoryVide連携", strDllFileName, "cvideo.png");
         }
 
         /// <summary>選択された章、またはファイルすべてを指定のプログラムを介して送信する</summary>

@@ -31,7 +31,7 @@ namespace CVideo
         private IniFile ini;
 
         /// <summary>フォームの初期処理</summary>
-        private void FrmIniit()
+        private void FrmInit()
         {
             // The position is stored as "X,Y", for example "200,150".
             string mLocation = ini["frmConfig", "Location"];
@@ -174,7 +174,7 @@ namespace CVideo
         /// <summary>フォームの最終処理</summary>
         private void FrmFinishEx()
         {
-            // Written in the "X,Y" form that FrmIniit splits on the comma.
+            // Written in the "X,Y" form that FrmInit splits on the comma.
             ini["frmConfig", "Location"] = Location.X + "," + Location.Y;
         }
 
@@ -185,9 +185,9 @@ namespace CVideo
         {
             string pPath = CCorePack.LocalApplicationDataPath + @"\vendor.example\StoryEditor\plugin\cvideo.ini";
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(pPath));
-            // The ini object must exist before FrmIniit and DataLoad, because both read from it.
+            // The ini object must exist before FrmInit and DataLoad, because both read from it.
             ini = new IniFile(pPath);
-            FrmIniit();
+            FrmInit();
             DataLoad();
         }
 

@@ -49,12 +49,12 @@ namespace CVideo
 
 		#endregion
 
-		#region frmIniit フォーム初期化
+		#region frmInit フォーム初期化
 
 		/// <summary>
 		/// Puts the dialog at its saved position; a missing or bad value places it at 0,0.
 		/// </summary>
-		private void frmIniit()
+		private void frmInit()
 		{
 			//表示位置を読み込む
 			string strLoc = ini["frmConfig","Location"];
@@ -220,7 +220,7 @@ namespace CVideo
 		#region frmFinishEx 設定保存
 
 		/// <summary>
-		/// Saved as "X,Y", the form frmIniit splits on the comma.
+		/// Saved as "X,Y", the form frmInit splits on the comma.
 		/// </summary>
 		private void frmFinishEx()
 		{
@@ -236,13 +236,13 @@ namespace CVideo
 
         private void frmConfig_Load(object sender, System.EventArgs e)
 		{
-			// ini is first set here, so frmIniit, dataLoad and frmFinishEx must only run after
+			// ini is first set here, so frmInit, dataLoad and frmFinishEx must only run after
 			// Load.
 			string strPlugInData = CCodePack.localApplicationDataPath + @"\nfox.biz\StoryEditor\plugin\cvideo.ini";
 			Directory.CreateDirectory(Path.GetDirectoryName(strPlugInData));
 			ini = new IniFile(strPlugInData);
 
-			frmIniit();
+			frmInit();
 			dataLoad();
 
 		}
