@@ -14,7 +14,6 @@ namespace CPdf
     {
         public CPdfPlugin()
         {
-            ;
         }
 
         //バージョン

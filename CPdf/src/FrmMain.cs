@@ -77,12 +77,9 @@ namespace CPdf
 			string strValue = ini["frmMain", "Location"];
 			int iX = 0;
 			int iY = 0;
-			if (!(strValue == ""))
+			if (strValue != "")
 			{
-				string[] strAry = strValue.Split(new char[]
-				{
-					','
-				});
+				string[] strAry = strValue.Split(',');
 				try
 				{
 					iX = int.Parse(strAry[0]);
@@ -92,7 +89,7 @@ namespace CPdf
 				{
 				}
 			}
-			base.Location = new System.Drawing.Point(iX, iY);
+			this.Location = new System.Drawing.Point(iX, iY);
 		}
 
 		/// <summary>
@@ -112,8 +109,8 @@ namespace CPdf
 			string strIniOffsetY = ini["frmMain", "iniOffsetY"];
 			string strIniKinsoku = ini["frmMain", "iniKinsoku"];
 			string strIniKinsokuString = ini["frmMain", "iniKinsokuString"];
-			string strIniFfontType = ini["frmMain", "iniFontType"];
-			string strIniFfontSize = ini["frmMain", "iniFontSize"];
+			string strIniFontType = ini["frmMain", "iniFontType"];
+			string strIniFontSize = ini["frmMain", "iniFontSize"];
 			string strIniFileName = ini["frmMain", "iniFileName"];
 			if (strIniFullNode == "0")
 			{
@@ -166,7 +163,7 @@ namespace CPdf
 			{
 				try
 				{
-					this.numPageCol.Value = (decimal)int.Parse(strIniPageCol);
+					this.numPageCol.Value = int.Parse(strIniPageCol);
 				}
 				catch
 				{
@@ -181,7 +178,7 @@ namespace CPdf
 			{
 				try
 				{
-					this.numPageRow.Value = (decimal)int.Parse(strIniPageRow);
+					this.numPageRow.Value = int.Parse(strIniPageRow);
 				}
 				catch
 				{
@@ -196,7 +193,7 @@ namespace CPdf
 			{
 				try
 				{
-					this.numX.Value = (decimal)int.Parse(strIniOffsetX);
+					this.numX.Value = int.Parse(strIniOffsetX);
 				}
 				catch
 				{
@@ -211,14 +208,14 @@ namespace CPdf
 			{
 				try
 				{
-					this.numY.Value = (decimal)int.Parse(strIniOffsetY);
+					this.numY.Value = int.Parse(strIniOffsetY);
 				}
 				catch
 				{
 					this.numY.Value = 25m;
 				}
 			}
-			if (strIniFfontType == "")
+			if (strIniFontType == "")
 			{
 				this.cbFontType.SelectedIndex = 2;
 			}
@@ -226,14 +223,14 @@ namespace CPdf
 			{
 				try
 				{
-					this.cbFontType.SelectedIndex = int.Parse(strIniFfontType);
+					this.cbFontType.SelectedIndex = int.Parse(strIniFontType);
 				}
 				catch
 				{
 					this.cbFontType.SelectedIndex = 2;
 				}
 			}
-			if (strIniFfontSize == "")
+			if (strIniFontSize == "")
 			{
 				this.numFontSize.Value = 20m;
 			}
@@ -241,7 +238,7 @@ namespace CPdf
 			{
 				try
 				{
-					this.numFontSize.Value = (decimal)int.Parse(strIniFfontSize);
+					this.numFontSize.Value = int.Parse(strIniFontSize);
 				}
 				catch
 				{
@@ -328,9 +325,9 @@ namespace CPdf
 		{
 			this.InitializeComponent();
 			this.pData = (CStoryEditorPlugin2)mStoryEditorPlugin2;
-			string text = CCorePack.LocalApplicationDataPath + "\\velroro.biz\\StoryEditor\\plugin\\CPdf.ini";
-			System.IO.Directory.CreateDirectory(Path.GetDirectoryName(text));
-			this.ini = new IniFile(text);
+			string strIniPath = CCorePack.LocalApplicationDataPath + "\\velroro.biz\\StoryEditor\\plugin\\CPdf.ini";
+			System.IO.Directory.CreateDirectory(Path.GetDirectoryName(strIniPath));
+			this.ini = new IniFile(strIniPath);
 		}
 
 		/// <summary>
@@ -347,7 +344,7 @@ namespace CPdf
 		private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Written as "X,Y", the format FrmInit splits on the comma.
-			this.ini["frmMain", "Location"] = base.Location.X.ToString() + "," + base.Location.Y.ToString();
+			this.ini["frmMain", "Location"] = this.Location.X.ToString() + "," + this.Location.Y.ToString();
 			this.SaveData();
 		}
 
@@ -363,8 +360,8 @@ namespace CPdf
 
 		private void BtnClose_Click(object sender, EventArgs e)
 		{
-			base.DialogResult = DialogResult.Cancel;
-			base.Close();
+			this.DialogResult = DialogResult.Cancel;
+			this.Close();
 		}
 
 		/// <summary>
@@ -416,13 +413,7 @@ namespace CPdf
 			// The confirmation text reflects the full-node and story-only checkboxes as they are
 			// right now.
 			CStoryBoard cStoryBoard = (CStoryBoard)this.pData.TreeNode.Tag;
-			string text = string.Concat(new string[]
-			{
-				"【",
-				cStoryBoard.Title,
-				"】を、PDFファイルにエクスポートします。",
-				Environment.NewLine
-			});
+			string text = "【" + cStoryBoard.Title + "】を、PDFファイルにエクスポートします。" + Environment.NewLine;
 			if (this.cbFullNode.Checked)
 			{
 				text = text + "全てのノードが対象です。" + Environment.NewLine;
@@ -476,128 +467,125 @@ namespace CPdf
 		/// </summary>
 		private string[] GetSubStringAtCount(string strBody, int iCount)
 		{
-			string[] array = new string[0];
-			string text = strBody;
-			int num = 0;
+			string[] aryResult = new string[0];
+			string strRest = strBody;
+			int iIndex = 0;
 			while (true)
 			{
-				if (text == "")
+				if (strRest == "")
 				{
 					break;
 				}
-				string s;
-				if (iCount >= text.Length)
+				string strChunk;
+				if (iCount >= strRest.Length)
 				{
-					s = text;
-					text = "";
+					strChunk = strRest;
+					strRest = "";
 				}
 				else
 				{
-					int num2 = iCount;
-					s = text.Substring(0, num2);
+					int iCut = iCount;
+					strChunk = strRest.Substring(0, iCut);
 					if (this.cbKinsoku.Checked && this.txtKinsoku.Text != "")
 					{
-						string text2 = text.Substring(num2, 1);
-						if (this.txtKinsoku.Text.IndexOf(text2) != -1)
+						string strNext = strRest.Substring(iCut, 1);
+						if (this.txtKinsoku.Text.IndexOf(strNext) != -1)
 						{
-							s += text2;
-							num2++;
+							strChunk += strNext;
+							iCut++;
 						}
 					}
-					text = text.Substring(num2, text.Length - num2);
+					strRest = strRest.Substring(iCut, strRest.Length - iCut);
 				}
-				Array.Resize<string>(ref array, num + 1);
-				array[num] = s;
-				num++;
+				Array.Resize<string>(ref aryResult, iIndex + 1);
+				aryResult[iIndex] = strChunk;
+				iIndex++;
 			}
-			return array;
+			return aryResult;
 		}
 
 		/// <summary>
 		/// Makes two passes. The first splits the text on newlines, keeps each empty line as one
 		/// empty row, and wraps the other lines to numPageCol characters. The second gathers rows
 		/// into page strings, each row followed by a newline. A page is closed when the counter
-		/// num5 reaches numPageRow or when a "#NEWPAGE#" row appears.
+		/// iRow reaches numPageRow or when a "#NEWPAGE#" row appears.
 		/// </summary>
 		private string[] GetPage(string strBody)
 		{
-			string[] array = strBody.Split(new string[]
+			string[] aryLines = strBody.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+			string[] aryRows = new string[0];
+			string[] aryPages = new string[0];
+			int iPageCol = (int)this.numPageCol.Value;
+			int iPageRow = (int)this.numPageRow.Value;
+			int iRowCount = 0;
+			foreach (string strLine in aryLines)
 			{
-				Environment.NewLine
-			}, StringSplitOptions.None);
-			string[] array2 = new string[0];
-			string[] array3 = new string[0];
-			int num = (int)this.numPageCol.Value;
-			int num2 = (int)this.numPageRow.Value;
-			int num3 = 0;
-			foreach (string text in array)
-			{
-				if (text == "")
+				if (strLine == "")
 				{
-					Array.Resize<string>(ref array2, num3 + 1);
-					array2[num3] = text;
-					num3++;
+					Array.Resize<string>(ref aryRows, iRowCount + 1);
+					aryRows[iRowCount] = strLine;
+					iRowCount++;
 				}
 				else
 				{
 					// The nine-character "#NEWPAGE#" marker always survives wrapping whole,
 					// because numPageCol's minimum is 10.
-					string[] substringAtCount = this.GetSubStringAtCount(text, num);
-					for (int j = 0; j < substringAtCount.Length; j++)
+					string[] aryChunks = this.GetSubStringAtCount(strLine, iPageCol);
+					for (int j = 0; j < aryChunks.Length; j++)
 					{
-						string text2 = substringAtCount[j];
-						Array.Resize<string>(ref array2, num3 + 1);
-						array2[num3] = text2;
-						num3++;
+						string strChunk = aryChunks[j];
+						Array.Resize<string>(ref aryRows, iRowCount + 1);
+						aryRows[iRowCount] = strChunk;
+						iRowCount++;
 					}
 				}
 			}
-			bool flag = true;
-			int num4 = 0;
-			int num5 = 1;
-			string text3 = "";
-			foreach (string text4 in array2)
+			bool bFirst = true;
+			int iPageCount = 0;
+			int iRow = 1;
+			string strPage = "";
+			foreach (string strRow in aryRows)
 			{
-				if (text4 == "#NEWPAGE#")
+				if (strRow == "#NEWPAGE#")
 				{
 					// A marker seen before any row or page has been collected starts no page, so a
 					// leading marker does not create an empty first page.
-					if (num4 == 0 && flag)
+					if (iPageCount == 0 && bFirst)
 					{
-						num5 = 0;
+						iRow = 0;
 					}
 					else
 					{
-						Array.Resize<string>(ref array3, num4 + 1);
-						array3[num4] = text3;
-						num4++;
-						num5 = 0;
-						text3 = "";
-						flag = false;
+						Array.Resize<string>(ref aryPages, iPageCount + 1);
+						aryPages[iPageCount] = strPage;
+						iPageCount++;
+						iRow = 0;
+						strPage = "";
+						bFirst = false;
 					}
 				}
 				else
 				{
-					text3 = text3 + text4 + Environment.NewLine;
-					if (num5 >= num2)
+					strPage = strPage + strRow + Environment.NewLine;
+					if (iRow >= iPageRow)
 					{
-						Array.Resize<string>(ref array3, num4 + 1);
-						array3[num4] = text3;
-						num4++;
-						num5 = 0;
-						text3 = "";
+						Array.Resize<string>(ref aryPages, iPageCount + 1);
+						aryPages[iPageCount] = strPage;
+						iPageCount++;
+						iRow = 0;
+						strPage = "";
 					}
-					flag = false;
+					bFirst = false;
 				}
-				num5++;
+				iRow++;
 			}
 			// Rows left over after the last full page form the final page.
-			if (text3 != "")
+			if (strPage != "")
 			{
-				Array.Resize<string>(ref array3, num4 + 1);
-				array3[num4] = text3;
+				Array.Resize<string>(ref aryPages, iPageCount + 1);
+				aryPages[iPageCount] = strPage;
 			}
-			return array3;
+			return aryPages;
 		}
 
 		/// <summary>
@@ -623,12 +611,12 @@ namespace CPdf
 				fontName = "gen shin gothic#heavy";
 				break;
 			}
-			int num = (int)this.numFontSize.Value;
-			string text = this.txtFileName.Text;
-			string[] page = this.GetPage(strBody);
-			int num2 = (int)this.numPageRow.Value;
-			int num3 = (int)this.numX.Value;
-			int num4 = (int)this.numY.Value;
+			int iFontSize = (int)this.numFontSize.Value;
+			string strFileName = this.txtFileName.Text;
+			string[] aryPages = this.GetPage(strBody);
+			int iPageRow = (int)this.numPageRow.Value;
+			int iOffsetX = (int)this.numX.Value;
+			int iOffsetY = (int)this.numY.Value;
 			try
 			{
 				// Any exception from installing the font resolver is ignored and the export goes
@@ -640,41 +628,37 @@ namespace CPdf
 			}
 			try
 			{
-				XFont xfont = new XFont(fontName, (double)num, XFontStyle.Regular);
+				XFont xfont = new XFont(fontName, iFontSize, XFontStyle.Regular);
 				PdfDocument pdfDocument = new PdfDocument();
 				pdfDocument.Info.Title = "norvitor＠StroryEditor";
-				string[] array = page;
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < aryPages.Length; i++)
 				{
-					string text2 = array[i];
+					string strPage = aryPages[i];
 					PdfPage pdfPage = pdfDocument.AddPage();
 					pdfPage.Size = PageSize.A4;
 					pdfPage.Orientation = PageOrientation.Portrait;
 					XGraphics xgraphics = XGraphics.FromPdfPage(pdfPage);
 					// Each row ends with a newline, so the last element of this split is empty.
-					string[] array2 = text2.Split(new string[]
-					{
-						Environment.NewLine
-					}, StringSplitOptions.None);
-					// Row height is the page height minus the top offset twice, divided by the row
+					string[] aryRows = strPage.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+					// Row height is the aryPages height minus the top offset twice, divided by the row
 					// count with integer division. Example: 842 high, offset 25 and 30 rows give
 					// (842−50)/30 = 26.
-					int num5 = (int)((double)pdfPage.Height - (double)num4 * 2.0) / num2;
-					int num6 = 0;
-					for (int j = 0; j < array2.Length; j++)
+					int iRowHeight = (int)(pdfPage.Height - iOffsetY * 2.0) / iPageRow;
+					int iRow = 0;
+					for (int j = 0; j < aryRows.Length; j++)
 					{
-						string text3 = array2[j];
+						string strRow = aryRows[j];
 						// Row j is drawn at top offset plus j×row height and starts at the X
 						// offset. It is vertically centred in its row, and the font size is
 						// independent of the row height.
-						XRect layoutRectangle = new XRect((double)num3, (double)(num6 * num5 + num4), (double)pdfPage.Width, (double)num5);
-						xgraphics.DrawString(text3, xfont, XBrushes.Black, layoutRectangle, XStringFormats.CenterLeft);
-						num6++;
+						XRect layoutRectangle = new XRect(iOffsetX, iRow * iRowHeight + iOffsetY, pdfPage.Width, iRowHeight);
+						xgraphics.DrawString(strRow, xfont, XBrushes.Black, layoutRectangle, XStringFormats.CenterLeft);
+						iRow++;
 					}
 				}
 				// Any exception while building or saving the document makes the method return
 				// false.
-				pdfDocument.Save(text);
+				pdfDocument.Save(strFileName);
 				result = true;
 			}
 			catch

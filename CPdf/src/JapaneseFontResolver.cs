@@ -75,10 +75,9 @@ namespace CPdf
         /// </summary>
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            FontResolverInfo info = null;
             // Arial is resolved before the switch with the caller's bold and italic flags, and is
             // returned only when no case matches.
-            info = PlatformFontResolver.ResolveTypeface("Arial", isBold, isItalic); // 取得できない場合のデフォルト
+            FontResolverInfo info = PlatformFontResolver.ResolveTypeface("Arial", isBold, isItalic); // 取得できない場合のデフォルト
             // Lowercasing makes the match case-insensitive, so "Gen Shin Gothic#Heavy" hits the
             // "gen shin gothic#heavy" case.
             switch (familyName.ToLower())
