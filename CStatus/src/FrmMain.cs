@@ -201,7 +201,7 @@ namespace CStatus
 		{
 			string location = ini["frmMain", "Location"];
 			string size = ini["frmMain", "Size"];
-			string sprit = ini["frmMain", "Sprit"];
+			string split = ini["frmMain", "Sprit"];
 
 			// A stored location such as 100,200 gives (100, 200); if only the second number fails
 			// to parse, X keeps its parsed value and Y stays 0.
@@ -240,19 +240,19 @@ namespace CStatus
 
 			// An empty or invalid value makes int.Parse throw and leaves 128, and a stored 50 is
 			// raised to 128, so the restored splitter sits at 128 or more.
-			int spritPos = 128;
+			int splitPos = 128;
 			try
 			{
-				spritPos = int.Parse(sprit);
-				if (spritPos < 128)
+				splitPos = int.Parse(split);
+				if (splitPos < 128)
 				{
-					spritPos = 128;
+					splitPos = 128;
 				}
 			}
 			catch (Exception)
 			{
 			}
-			this.splitContainer.SplitterDistance = spritPos;
+			this.splitContainer.SplitterDistance = splitPos;
 		}
 		
 		// ============================================================================
@@ -625,8 +625,7 @@ namespace CStatus
 			string itemStr = this.txtTitle.Text + Environment.NewLine;
 			foreach (ListViewItem i in this.statusView.Items)
 			{
-				string item = "";
-				item = i.SubItems[0].Text + word + i.SubItems[1].Text + Environment.NewLine;
+				string item = i.SubItems[0].Text + word + i.SubItems[1].Text + Environment.NewLine;
 				itemStr = itemStr + item;
 			}
 			Clipboard.SetText(itemStr);

@@ -7,7 +7,6 @@
 using System.Windows.Forms;
 using System;
 using System.Drawing;
-using Button = System.Windows.Forms.Button;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace CStatus
