@@ -146,11 +146,9 @@ namespace StoryTemplate
         {
             try
             {
-                string[] filePaths;
-                TreeNode findNode;
                 // テンプレート
-                filePaths = Directory.GetFiles(CCorePack.GetAssemblyPath() + "\\template\\" + strName + "\\");
-                findNode = BaseTemplate(strName);
+                string[] filePaths = Directory.GetFiles(CCorePack.GetAssemblyPath() + "\\template\\" + strName + "\\");
+                TreeNode findNode = BaseTemplate(strName);
                 foreach (string filePath in filePaths)
                 {
                     TreeNode node = new TreeNode
