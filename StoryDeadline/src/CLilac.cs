@@ -95,7 +95,6 @@ namespace StoryDeadline
                 // Array.Resize allocates a new array when the length changes, so the caller only
                 // sees the appended entry through the returned array.
                 Array.Resize(ref _dd, nLen + 1);
-                _dd[nLen] = new CDeadlineData();
                 _dd[nLen] = dd;
             }
             return _dd;
@@ -164,9 +163,9 @@ namespace StoryDeadline
                 // Dates keep only the day and drop the time of day. The '/' in the format is the
                 // current culture's date separator, and DbSelect reads the dates back with
                 // DateTime.Parse under the current culture.
-                xmlData += "\t\t<FirstDeadline>" + item.FirstDeadline.ToString("yyyy/MM/dd") + "</FirstDeadline>" + Environment.NewLine; ;
-                xmlData += "\t\t<LastDeadline>" + item.LastDeadline.ToString("yyyy/MM/dd") + "</LastDeadline>" + Environment.NewLine; ;
-                xmlData += "\t\t<HellDeadline>" + item.HellDeadline.ToString("yyyy/MM/dd") + "</HellDeadline>" + Environment.NewLine; ;
+                xmlData += "\t\t<FirstDeadline>" + item.FirstDeadline.ToString("yyyy/MM/dd") + "</FirstDeadline>" + Environment.NewLine;
+                xmlData += "\t\t<LastDeadline>" + item.LastDeadline.ToString("yyyy/MM/dd") + "</LastDeadline>" + Environment.NewLine;
+                xmlData += "\t\t<HellDeadline>" + item.HellDeadline.ToString("yyyy/MM/dd") + "</HellDeadline>" + Environment.NewLine;
                 // NowCount is stored under the element name lastCount, and DbSelect maps lastCount
                 // back to NowCount; the derived LastCount property is not saved.
                 xmlData += "\t\t<lastCount>" + item.NowCount.ToString() + "</lastCount>" + Environment.NewLine;

@@ -126,15 +126,15 @@ namespace StoryDeadline
 
                     if (dd1.IsStoryFile == 1)
                     {
-                        string temp0 = dd1.StoryFileName;
-                        if (temp0.Length >= 1)
+                        string strStoryFileName = dd1.StoryFileName;
+                        if (strStoryFileName.Length >= 1)
                         {
-                            if (File.Exists(temp0))
+                            if (File.Exists(strStoryFileName))
                             {
                                 temp[0] = "○";
                                 if (Properties.Settings.Default.relationName)
                                 {
-                                    temp[0] = Path.GetFileNameWithoutExtension(temp0);
+                                    temp[0] = Path.GetFileNameWithoutExtension(strStoryFileName);
                                 }
                             }
                         }
@@ -143,7 +143,7 @@ namespace StoryDeadline
 
                     // Truncated percentage: LastCount 2,500 and GoalCount 10,000 give 25%, and
                     // counts above the goal give values over 100.
-                    progress = (int)( ( (double)dd1.LastCount / (double)dd1.GoalCount) * 100);
+                    progress = (int)((double)dd1.LastCount / dd1.GoalCount * 100);
                     itm.SubItems.Add(progress.ToString() + "%");
 
 
@@ -500,31 +500,31 @@ namespace StoryDeadline
                             // failure also gives 1000.
                             a = int.Parse(GetItemDescription(items, 5));
                             b = int.Parse(GetItemDescription(items, 4));
-                            int c = b;
+                            int iGoalCount = b;
                             if (a > 0 && b > 0)
                             {
                                 if (a < b)
                                 {
-                                    c = b;
+                                    iGoalCount = b;
                                 }
                                 else
                                 {
-                                    c = a;
+                                    iGoalCount = a;
                                 }
                             }
                             else if (a > 0)
                             {
-                                c = a;
+                                iGoalCount = a;
                             }
                             else if (b > 0)
                             {
-                                c = b;
+                                iGoalCount = b;
                             }
                             else
                             {
-                                c = 1000;
+                                iGoalCount = 1000;
                             }
-                            dd.GoalCount = c;
+                            dd.GoalCount = iGoalCount;
                         }
                         catch
                         {
@@ -535,11 +535,11 @@ namespace StoryDeadline
                         {
                             // One date fills all three deadlines, with hyphens swapped for slashes
                             // before parsing; on failure all three become the current time.
-                            string temp1 = GetItemDescription(items, 6);
-                            temp1 = temp1.Replace('-', '/');
-                            dd.FirstDeadline = DateTime.Parse(temp1);
-                            dd.LastDeadline = DateTime.Parse(temp1);
-                            dd.HellDeadline = DateTime.Parse(temp1);
+                            string strDeadline = GetItemDescription(items, 6);
+                            strDeadline = strDeadline.Replace('-', '/');
+                            dd.FirstDeadline = DateTime.Parse(strDeadline);
+                            dd.LastDeadline = DateTime.Parse(strDeadline);
+                            dd.HellDeadline = DateTime.Parse(strDeadline);
                         }
                         catch
                         {
