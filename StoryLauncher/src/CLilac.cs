@@ -71,18 +71,17 @@ namespace StoryLauncher
             }
             if(flg == true)
             {
-                int xi = _dd.Length;
+                int nLen = _dd.Length;
                 // A single entry with IsData false is the blank placeholder from DbSelect;
-                // resetting xi to 0 keeps the length at 1 and overwrites it. Example:
+                // resetting nLen to 0 keeps the length at 1 and overwrites it. Example:
                 // [placeholder] plus a.txt gives [a.txt], while [b.txt] plus a.txt gives [b.txt,
                 // a.txt].
-                if (xi == 1)
+                if (nLen == 1)
                 {
-                    if (_dd[0].IsData == false) { xi = 0; }
+                    if (_dd[0].IsData == false) { nLen = 0; }
                 }
-                Array.Resize(ref _dd, xi + 1);
-                _dd[xi] = new CLauncherData();
-                _dd[xi] = dd;
+                Array.Resize(ref _dd, nLen + 1);
+                _dd[nLen] = dd;
             }
             return _dd;
         }
@@ -99,8 +98,8 @@ namespace StoryLauncher
             {
                 xmlData += "\t<launcher>" + System.Environment.NewLine;
                 xmlData += "\t\t<isDelete>" + dd.IsDelete.ToString() + "</isDelete>" + System.Environment.NewLine;
-                xmlData += "\t\t<name>" + System.Security.SecurityElement.Escape(dd.Name.ToString()) + "</name>" + System.Environment.NewLine;
-                xmlData += "\t\t<storyFileName>" + System.Security.SecurityElement.Escape(dd.StoryFileName.ToString()) + "</storyFileName>" + System.Environment.NewLine;
+                xmlData += "\t\t<name>" + System.Security.SecurityElement.Escape(dd.Name) + "</name>" + System.Environment.NewLine;
+                xmlData += "\t\t<storyFileName>" + System.Security.SecurityElement.Escape(dd.StoryFileName) + "</storyFileName>" + System.Environment.NewLine;
                 xmlData += "\t</launcher>" + System.Environment.NewLine;
 
             }
@@ -118,42 +117,41 @@ namespace StoryLauncher
 
         public CLauncherData[] DbSelect()
         {
-            var x = _CLauncher.Open();
+            var xml = _CLauncher.Open();
             // Resets the list to one blank entry (Array.Resize also creates the array when it is
             // null), so a missing or unreadable file, or a root with no launcher elements, yields
             // just that placeholder.
             Array.Resize(ref _dd, 1);
             _dd[0] = new CLauncherData();
-            if (x != null)
+            if (xml != null)
             {
                 // Each launcher element becomes an entry with IsData true and Index equal to its
                 // position; name and storyFileName elements must be present.
-                var ddd = x.Element("root").Elements("launcher");
+                var launchers = xml.Element("root").Elements("launcher");
                 int i = 0;
-                foreach (var x2 in ddd)
+                foreach (var element in launchers)
                 {
-                    var dx = new CLauncherData();
+                    var data = new CLauncherData();
                     {
-                        dx.IsData = true;
-                        dx.Index = i;
-                        dx.Name = x2.Element("name").Value;
-                        dx.StoryFileName = x2.Element("storyFileName").Value;
+                        data.IsData = true;
+                        data.Index = i;
+                        data.Name = element.Element("name").Value;
+                        data.StoryFileName = element.Element("storyFileName").Value;
                         // An isDelete value that is absent or not an integer falls back to 0
                         // instead of stopping the load.
                         try
                         {
-                            dx.IsDelete = int.Parse(x2.Element("isDelete").Value);
+                            data.IsDelete = int.Parse(element.Element("isDelete").Value);
                         }
                         catch
                         {
-                            dx.IsDelete = 0;
+                            data.IsDelete = 0;
                         }
                     }
                     // The array grows by one per element, so the first element overwrites the
                     // blank placeholder at index 0.
                     Array.Resize(ref _dd, i + 1);
-                    _dd[i] = new CLauncherData();
-                    _dd[i] = dx;
+                    _dd[i] = data;
                     i++;
                 }
             }
