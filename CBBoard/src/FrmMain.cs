@@ -374,9 +374,9 @@ namespace CBBoard
             // name "Ann" and body "hello" add 9. ToString("N") applies the current culture's group
             // separators and two decimals, so 1234 shows as "1,234.00" under en-US.
             pCount = 0;
-            foreach (ListViewItem obj in this.listBoard.Items)
+            foreach (ListViewItem item in this.listBoard.Items)
             {
-                CBoarderBody mBody = obj.Tag as CBoarderBody;
+                CBoarderBody mBody = item.Tag as CBoarderBody;
                 pCount += $"{mBody.Member.Name}/{mBody.Body}".Length;
             }
             lblCount.Text = pCount.ToString("N");

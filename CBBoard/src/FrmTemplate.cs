@@ -209,12 +209,12 @@ namespace CBBoard
 			{
 				var item = list.SelectedItems[0];
 				var fileName = (item.Tag as string)!;
-				var temp = LoadJson(fileName);
+				var template = LoadJson(fileName);
 
                 // The prompt names the template and adds a global or per-novel prefix from _bMode,
                 // which the delete handlers set just before this call.
                 // A file gone or spoilt since the lists were filled is named by its file name.
-                string strMes = "『" + (temp?.Name ?? Path.GetFileNameWithoutExtension(fileName)) + "』を削除しますか？";
+                string strMes = "『" + (template?.Name ?? Path.GetFileNameWithoutExtension(fileName)) + "』を削除しますか？";
                 if (_bMode == 0)
 				{
 					strMes = "全体設定の" + Environment.NewLine + strMes;
