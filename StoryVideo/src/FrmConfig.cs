@@ -24,7 +24,7 @@ namespace StoryVideo
         public FrmConfig()
         {
             InitializeComponent();
-            // Stays true until the end of DateLoad, which also covers any check box events raised
+            // Stays true until the end of DataLoad, which also covers any check box events raised
             // before the Load handler runs.
             bLoad = true;
         }
@@ -40,7 +40,7 @@ namespace StoryVideo
         /// <summary>
         /// Copies each stored value into its control, the reverse of DataSave, field for field.
         /// </summary>
-        private void DateLoad()
+        private void DataLoad()
         {
             bLoad = true;
 
@@ -139,12 +139,12 @@ namespace StoryVideo
 
         #region "アクション"
         /// <summary>
-        /// FrmInit runs first, then DateLoad, and bLoad is cleared at the end of DateLoad.
+        /// FrmInit runs first, then DataLoad, and bLoad is cleared at the end of DataLoad.
         /// </summary>
         private void FrmConfig_Load(object sender, EventArgs e)
         {
             FrmInit();
-            DateLoad();
+            DataLoad();
         }
 
         private void FrmConfig_FormClosing(object sender, FormClosingEventArgs e)

@@ -23,7 +23,7 @@ namespace StoryVideo
         public frmConfig()
         {
             InitializeComponent();
-            // Starts true so that any CheckedChanged raised before dateLoad finishes cannot show
+            // Starts true so that any CheckedChanged raised before dataLoad finishes cannot show
             // the path prompt.
             bLoad = true;
         }
@@ -42,7 +42,7 @@ namespace StoryVideo
         /// <summary>
         /// 設置処理をしています。
         /// </summary>
-        private void dateLoad()
+        private void dataLoad()
         {
             // Setting cbVoicevox.Checked below raises CheckedChanged. The flag keeps that change
             // from being treated as a user click.
@@ -123,7 +123,7 @@ namespace StoryVideo
             Settings.Default.pathVoicevoxServer =
                 txtVoicevoxServerPash.Text;
 
-            // Writes back only 0 for CPU or 1 for GPU. This matches the test in dateLoad.
+            // Writes back only 0 for CPU or 1 for GPU. This matches the test in dataLoad.
             if (rbVoicevoxCPU.Checked == true)
             {
                 Settings.Default.bVoicevoxMode = 0;
@@ -189,7 +189,7 @@ namespace StoryVideo
             // The position is applied before the fields are filled. Both steps run before the form
             // is first shown.
             frmInit();
-            dateLoad();
+            dataLoad();
         }
 
         /// <summary>
