@@ -21,67 +21,65 @@ namespace CorePack
     {
         public AboutDialog()
         {
+            InitializeComponent();
+            //InitializeComponentより後の方がいい
+            this.Text = "バージョン情報...";
+            // Size 420×160 replaces the ClientSize that InitializeComponent just set, because
+            // that method ran first.
+            this.Size = new System.Drawing.Size(420, 160);
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.AutoScaleMode = AutoScaleMode.Font;
+
+            //OK ボタン
+            var btn = new Button() { Text = "OK(&O)", Location = new Point(296, 80), Size = new System.Drawing.Size(96, 32) ,TabIndex = 0,UseVisualStyleBackColor=true,};
+            btn.Click += (sender,e) =>
             {
-                InitializeComponent();
-                //InitializeComponentより後の方がいい
-                this.Text = "バージョン情報...";
-                // Size 420×160 replaces the ClientSize that InitializeComponent just set, because
-                // that method ran first.
-                this.Size = new System.Drawing.Size(420, 160);
-                this.StartPosition = FormStartPosition.CenterParent;
-                this.FormBorderStyle = FormBorderStyle.FixedSingle;
-                this.AutoScaleMode = AutoScaleMode.Font;
+                this.Close();
+            };
 
-                //OK ボタン
-                var btn = new Button() { Text = "OK(&O)", Location = new Point(296, 80), Size = new System.Drawing.Size(96, 32) ,TabIndex = 0,UseVisualStyleBackColor=true,};
-                btn.Click += (sender,e) =>
-                {
-                    this.Close();
-                };
+            //version Label
+            var lblVersion = new Label() { AutoSize = true, Location = new System.Drawing.Point(96, 24), Name = "lblVersion", Size = new System.Drawing.Size(79, 12), Text = "Version : X.X.X" };
 
-                //version Label
-                var lblVersion = new Label() { AutoSize = true, Location = new System.Drawing.Point(96, 24), Name = "lblVersion", Size = new System.Drawing.Size(79, 12), Text = "Version : X.X.X" };
+            //Update Date Label
+            var lblUpdate = new Label() { AutoSize = true, Location = new System.Drawing.Point(96, 48), Name = "lblUpdate", Size = new System.Drawing.Size(151, 12), Text = "Update date : YYYY/MM/DD" };
 
-                //Update Date Label
-                var lblUpdate = new Label() { AutoSize = true, Location = new System.Drawing.Point(96, 48), Name = "lblUpdate", Size = new System.Drawing.Size(151, 12), Text = "Update date : YYYY/MM/DD" };
+            var picIcon = new PictureBox() { Location = new System.Drawing.Point(16, 16), Name = "picIcon", Size = new System.Drawing.Size(56, 56), SizeMode = PictureBoxSizeMode.CenterImage, TabStop = false };
 
-                var picIcon = new PictureBox() { Location = new System.Drawing.Point(16, 16), Name = "picIcon", Size = new System.Drawing.Size(56, 56), SizeMode = PictureBoxSizeMode.CenterImage, TabStop = false };
+            // Filling the controls at Load rather than here means AboutIcon and AboutImage set
+            // after construction but before showing are still picked up.
+            this.Load += (sender, e) =>
+            {
+                string sourceFilePath = Application.ExecutablePath;
+                this.Icon = this.AboutIcon;
+                picIcon.Image = this.AboutImage;
+                FileVersionInfo fileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(sourceFilePath);
+                // The update date is the executable's last-write time on disk, not a value
+                // stored inside the assembly.
+                DateTime updateTime = System.IO.File.GetLastWriteTime(sourceFilePath);
+                lblVersion.Text = "Version : " + fileVersion.FileVersion;
+                // In a custom format "/" is the current culture's date separator, so other
+                // locales may show a different separator.
+                lblUpdate.Text = String.Format("Update date : {0:yyyy/MM/dd}", updateTime );
+            };
 
-                // Filling the controls at Load rather than here means AboutIcon and AboutImage set
-                // after construction but before showing are still picked up.
-                this.Load += (sender, e) =>
-                {
-                    string sourceFilePath = Application.ExecutablePath;
-                    this.Icon = this.AboutIcon;
-                    picIcon.Image = this.AboutImage;
-                    FileVersionInfo fileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(sourceFilePath);
-                    // The update date is the executable's last-write time on disk, not a value
-                    // stored inside the assembly.
-                    DateTime updateTime = System.IO.File.GetLastWriteTime(sourceFilePath);
-                    lblVersion.Text = "Version : " + fileVersion.FileVersion;
-                    // In a custom format "/" is the current culture's date separator, so other
-                    // locales may show a different separator.
-                    lblUpdate.Text = String.Format("Update date : {0:yyyy/MM/dd}", updateTime );
-                };
+            this.Controls.Add(picIcon);
+            this.Controls.Add(lblUpdate);
+            this.Controls.Add(lblVersion);
+            this.Controls.Add(btn);
 
-                this.Controls.Add(picIcon);
-                this.Controls.Add(lblUpdate);
-                this.Controls.Add(lblVersion);
-                this.Controls.Add(btn);
+            // 上記ButtonのReturn(Enter),Esc キー押下時の動作
+            this.AcceptButton = btn;
+            // The same button is both accept and cancel button, so Enter and Esc both close
+            // the dialog.
+            this.CancelButton = btn;
 
-                // 上記ButtonのReturn(Enter),Esc キー押下時の動作
-                this.AcceptButton = btn;
-                // The same button is both accept and cancel button, so Enter and Esc both close
-                // the dialog.
-                this.CancelButton = btn;
+            this.KeyPreview = true;  ////フォームのキー入力を先に取得する(子コントロールのイベントよりも先に処理できる)
 
-                this.KeyPreview = true;  ////フォームのキー入力を先に取得する(子コントロールのイベントよりも先に処理できる)
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
 
-                this.MaximizeBox = false;
-                this.MinimizeBox = false;
-
-                this.ShowInTaskbar = false; //タスクトレーへ表示するか？
-            }
+            this.ShowInTaskbar = false; //タスクトレーへ表示するか？
         }
 
         /// <summary>
