@@ -640,7 +640,7 @@ namespace CPdf
 					XGraphics xgraphics = XGraphics.FromPdfPage(pdfPage);
 					// Each row ends with a newline, so the last element of this split is empty.
 					string[] aryRows = strPage.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-					// Row height is the aryPages height minus the top offset twice, divided by the row
+					// Row height is the page height minus the top offset twice, divided by the row
 					// count with integer division. Example: 842 high, offset 25 and 30 rows give
 					// (842−50)/30 = 26.
 					int iRowHeight = (int)(pdfPage.Height - iOffsetY * 2.0) / iPageRow;
