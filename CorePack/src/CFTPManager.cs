@@ -314,14 +314,14 @@ namespace CorePack
                     // LastModified.
                     if (0 < list[i].ServerFileName.IndexOf("."))
                     {
-                        string ss = serverPath + "/" + list[i].ServerFileName;
+                        string strServerFile = serverPath + "/" + list[i].ServerFileName;
 
-                        if (Trace == true) { TraceLog(ss, "GetDateTimestamp", "FtpManager_"); }
+                        if (Trace == true) { TraceLog(strServerFile, "GetDateTimestamp", "FtpManager_"); }
 
                         // The timestamp is read from the response's LastModified. A WebException
                         // for one entry is traced and the loop goes on, while any other exception
                         // type ends the whole call.
-                        using (FtpWebResponse res = this.Connect(ss, "MDTM"))
+                        using (FtpWebResponse res = this.Connect(strServerFile, "MDTM"))
                         {
                             var dt = res.LastModified;
                             list[i].LastModified = dt;
