@@ -422,10 +422,10 @@ namespace StoryDeadline
                 return;
             }
             // The RssUrl setting replaces the built-in feed address whenever it is non-empty.
-            string temp = Properties.Settings.Default.RssUrl;
-            if (temp == "")
+            string strRssUrl = Properties.Settings.Default.RssUrl;
+            if (strRssUrl == "")
             {
-                temp = "https://contest-portal.example/api/contestRss.php";
+                strRssUrl = "https://contest-portal.example/api/contestRss.php";
             }
             // A separate data object from mApp, used here only for check, insert and save.
             CLilac mLilac = new CLilac();
@@ -434,7 +434,7 @@ namespace StoryDeadline
             {
                 // Reads channel/item elements. A load error or missing channel throws to the outer
                 // catch, which shows the address and the message.
-                IEnumerable<XElement> xel = XElement.Load(temp)
+                IEnumerable<XElement> xel = XElement.Load(strRssUrl)
                     .Element("channel")
                     .Elements("item");
 
@@ -555,7 +555,7 @@ namespace StoryDeadline
             }
             catch (Exception ex)
             {
-                MessageBox.Show("RSS:" + temp + Environment.NewLine + ex.Message, "Rss 読み込みエラー");
+                MessageBox.Show("RSS:" + strRssUrl + Environment.NewLine + ex.Message, "Rss 読み込みエラー");
             }
             // Runs after the catch as well, so items inserted before an error are still drawn and
             // saved.
