@@ -73,7 +73,7 @@ namespace StoryLauncher
         {
             // Read from the running application's product version when the form loads, replacing
             // the designer text of lblVer.
-            var v = Application.ProductVersion.ToString();
+            var v = Application.ProductVersion;
             this.lblVer.Text = $"Version: {v}";
         }
 

@@ -194,9 +194,7 @@ namespace StoryLauncher
         private bool AddFileList()
         {
             bool bFlag = false;
-            CJumpItem[] mJumpItems = null;
-
-            mJumpItems = AddJumpItems(mJumpItems);
+            CJumpItem[] mJumpItems = AddJumpItems(null);
 
             // With no files found, Apply is not called and the jump list is left as it was.
             if (mJumpItems != null)
@@ -208,21 +206,21 @@ namespace StoryLauncher
             {
                 foreach (CJumpItem autoItem in mJumpItems)
                 {
-                    // bFound stays true only when the path is absent; the first exact match clears
+                    // bNew stays true only when the path is absent; the first exact match clears
                     // it. The comparison is case-sensitive, so "C:\A.sep" and "c:\a.sep" count as
                     // different.
-                    bool bFound = true;
+                    bool bNew = true;
                     // Needs _dd already loaded, so DbSelect must run first, as FrmMain_Load does.
                     foreach (CLauncherData mItem in _dd)
                     {
                         if (autoItem.Arguments == mItem.StoryFileName)
                         {
                             // 見つかった
-                            bFound = false;
+                            bNew = false;
                             break;
                         }
                     }
-                    if (bFound)
+                    if (bNew)
                     {
                         CLauncherData addItem = new CLauncherData
                         {
@@ -241,7 +239,6 @@ namespace StoryLauncher
                             }
                         }
                         Array.Resize(ref _dd, i + 1);
-                        _dd[i] = new CLauncherData();
                         addItem.Index = i;
                         addItem.IsData = true;
                         _dd[i] = addItem;
