@@ -74,7 +74,6 @@ namespace CBBoard {
             InitializeComponent();
 
             strNovelFileName = objFileName;
-            return;
         }
 
         /// <summary>
@@ -235,7 +234,7 @@ namespace CBBoard {
 
         private void BtnView_Click(object sender, EventArgs e) {
             // Only the first selected row is used; with no selection the panel is cleared instead.
-            if ((this.listMember.SelectedItems.Count > 0)) {
+            if (this.listMember.SelectedItems.Count > 0) {
                 ListViewItem li = this.listMember.SelectedItems[0];
                 CBoardeMember member
                     = (CBoardeMember) li.Tag;
@@ -267,7 +266,7 @@ namespace CBBoard {
         }
 
         private void BtnDelete_Click(object sender, EventArgs e) {
-            if ((this.listMember.SelectedItems.Count > 0)) {
+            if (this.listMember.SelectedItems.Count > 0) {
                 ListViewItem li = this.listMember.SelectedItems[0];
                 CBoardeMember member
                     = (CBoardeMember) li.Tag;
