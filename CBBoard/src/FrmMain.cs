@@ -202,10 +202,10 @@ namespace CBBoard
             {
                 try
                 {
-                    string strFolder2 = $"{Path.GetDirectoryName(strXmlFilePath)}\\template\\";
-                    Directory.CreateDirectory(strFolder2);
+                    string strNovelFolder = $"{Path.GetDirectoryName(strXmlFilePath)}\\template\\";
+                    Directory.CreateDirectory(strNovelFolder);
 
-                    this.LoadTemplate(strFolder2);
+                    this.LoadTemplate(strNovelFolder);
                 }
                 catch
                 {
@@ -230,9 +230,9 @@ namespace CBBoard
                     objReader.Close();
 
                     this.pMember = JsonConvert.DeserializeObject<CBoardeMember[]>(strJsonData);
-                    foreach (CBoardeMember objMamber in this.pMember)
+                    foreach (CBoardeMember objMember in this.pMember)
                     {
-                        cbName.Items.Add(objMamber.Name);
+                        cbName.Items.Add(objMember.Name);
                     }
                 }
                 catch
@@ -312,7 +312,7 @@ namespace CBBoard
 
             string strPath = Path.GetDirectoryName(strXmlFilePath) + "\\"
                         + Path.GetFileNameWithoutExtension(strNodeFileName) + ".bbs";
-            if (File.Exists(strPath) && File.Exists(strPath))
+            if (File.Exists(strPath))
             {
                 try
                 {
@@ -526,7 +526,7 @@ namespace CBBoard
             string strPath = CCorePack.LocalApplicationDataPath + "\\vendor.example\\StoryEditor\\plugin\\CBulletinBoard.ini";
             // The INI file is opened before FrmInit because FrmInit reads the saved window
             // location from it.
-            DirectoryInfo objDirInfo = Directory.CreateDirectory(Path.GetDirectoryName(strPath));
+            Directory.CreateDirectory(Path.GetDirectoryName(strPath));
             iniParent = new IniFile(strPath);
 
             this.FrmInit();
