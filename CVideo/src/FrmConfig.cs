@@ -40,13 +40,13 @@ namespace CVideo
             // With no stored value the form opens at 0,0.
             if (mLocation != "")
             {
-                string[] mLocation2 = mLocation.Split(',');
+                string[] mLocationXY = mLocation.Split(',');
                 try
                 {
                     // A value that fails to parse is caught and keeps whatever has already parsed:
                     // "120,abc" or just "120" gives 120,0.
-                    pLeft = int.Parse(mLocation2[0]);
-                    pTop = int.Parse(mLocation2[1]);
+                    pLeft = int.Parse(mLocationXY[0]);
+                    pTop = int.Parse(mLocationXY[1]);
                 }
                 catch { }
             }
